@@ -1,0 +1,39 @@
+using System;
+using System.Text;
+using System.IO;
+
+namespace lorvelor.local.db
+{
+    /// <summary>
+    /// Appends debug lines to a fixed log file, opened on first write and held open for the life of
+    /// the process.
+    /// </summary>
+    class ldLog
+    {
+        public static FileStream mF;
+
+        public static void w(byte []bytes){
+            if (mF == null)
+            {
+                FileInfo i = new FileInfo("c:\\temp\\localdb.log");
+                // OpenWrite starts at the file head without truncating, so each run overwrites
+                // earlier text from the start.
+                mF = i.OpenWrite();
+            }
+            if (mF != null && bytes != null && bytes.Length > 0)
+            {
+                mF.Write(bytes, 0, bytes.Length);
+                mF.Flush();
+            }
+        }
+
+        public static void w(string s){
+            Byte[] bytes = Encoding.UTF8.GetBytes(s + "\n");
+            w(bytes);
+        }
+        
+        public static void wcurtime(){
+            w(DateTime.Now.ToString() + "\n");
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace alrimex.com
+{
+    /// <summary>
+    /// Values run 0 to 3 by position, so inserting members renumbers them.
+    /// </summary>
+    public enum saleType
+    {
+        none   ,
+        total  ,
+        cash   ,
+        card
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace bn
+{
+    namespace srv
+    {
+        /// <summary>
+        /// Agent charge, type 1014; mMoney is int and is stored as given, with no sign check.
+        /// </summary>
+        [Serializable]
+        public class bnAgentCharge : bnData
+        {
+            public string mId;
+            public int mMoney;
+
+            public bnAgentCharge()
+                : base()
+            {
+                dataType = 1014;
+            }
+
+            public bnAgentCharge(string agentId, int money)
+                : base()
+            {
+                dataType = 1014;
+                mId = agentId;
+                mMoney = money;
+            }
+        }
+    }
+}

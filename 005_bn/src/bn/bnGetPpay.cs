@@ -1,0 +1,28 @@
+using System;
+
+namespace bn
+{
+    namespace srv
+    {
+        /// <summary>
+        /// Prepaid query for one store, type 1054.
+        /// </summary>
+        [Serializable]
+        public class bnGetPpay : bnData
+        {
+            public string mStore;
+
+            public bnGetPpay()
+                : base()
+            {
+                dataType = 1054;
+            }
+            public bnGetPpay(string storeId)
+                : base()
+            {
+                dataType = 1054;
+                mStore = storeId;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using alrimex.com;
+
+namespace bn.srv
+{
+	/// <summary>
+	/// Request that answers a share request of type mType between mFrom and mTo.
+	/// </summary>
+	[Serializable]
+	public class bnAllowShare : bnData
+	{
+		public shareType mType;
+		public string mFrom;
+		public string mFromName;
+		public string mTo;
+		public string mToName;
+		public bool mAllow;
+
+		public bnAllowShare ()
+		{
+			dataType = 1032;
+		}
+
+		public bnAllowShare(shareType type, string from, string fromName, string to, string toName, bool allow)
+		{
+			dataType = 1032;
+			mType = type;
+			mFrom = from;
+			mFromName = fromName;
+			mTo = to;
+			mToName = toName;
+			mAllow = allow;
+		}
+	}
+}

@@ -1,0 +1,23 @@
+namespace bn.srv
+{
+	//
+	public class bnCallStop:bnData
+	{
+		//
+		public bool mStop;
+		//
+		public string mMsg;
+		
+			//
+			public bnCallStop() {
+					// Code 1098 is not in the type table.
+					dataType = 1098;
+			}
+			//
+			public bnCallStop(bool callStop,string msg) {
+					dataType = 1098;
+					mStop = callStop;
+					mMsg = msg;
+			}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+
+namespace bn.srv {
+	[Serializable]
+	public class bnGsCharge:bnData {
+
+		//
+		public String mId;
+		//
+		public int mMoney;
+		//
+		public String mComment;
+		
+		//
+		public bnGsCharge() {
+			// Uses code 1011, but the type table maps 1011 to bnGsChange and not to this class.
+			dataType = 1011;
+		}
+
+		//
+		public bnGsCharge(String gsId, int money) {
+			dataType = 1011;
+			mId = gsId;
+			mMoney = money;
+		}
+		//
+		public bnGsCharge(String gsId, int money,String comment) {
+			dataType = 1011;
+			mId = gsId;
+			mMoney = money;
+			// Comment is optional; the two-argument constructor leaves it null.
+			mComment = comment;
+		}
+	}
+}                

@@ -1,0 +1,38 @@
+using System;
+using System.Web;
+using System.Xml.Serialization;
+namespace bn.srv {
+  //
+  //
+  public class bnGsList:bnData {
+    //
+    public int mPage;
+    //
+    public string mSearch;
+    public string mSearchCol;
+    //
+    public int mCpp;
+    //
+    public bool mShareGs;
+    //
+    public bnGsList() {
+      dataType = 1010;
+      // Shared drivers are left out unless a caller asks for them.
+      mShareGs = false;
+    }
+
+    public bnGsList(int page, String search,String sreachCol,
+      int cpp, String ordCol, String ordDir, bool includeShareGs
+    ) {
+      dataType = 1010;
+      mPage = page;
+      mSearch = search;
+      mSearchCol = sreachCol;
+      mCpp = cpp;
+      // The sort column and direction go into the colOrder inherited from bnData.
+      mColOrd.mCol = ordCol;
+      mColOrd.mDir = ordDir;
+      mShareGs = includeShareGs;
+    }
+  }
+}

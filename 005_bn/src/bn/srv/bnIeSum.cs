@@ -1,0 +1,31 @@
+using System;
+using System.Xml.Serialization;
+
+namespace bn.srv
+{
+ 	[Serializable]
+	public class bnIeSum:bnData {
+	  	public String  Start;
+	  	public String  End;
+	
+		
+	
+		//
+		public bnIeSum() {
+  		// Code 1046, which the type table maps to null.
+  		dataType = 1046;
+		}
+
+		//
+		public bnIeSum(
+			//
+			String strStart,
+			String strEnd
+		) 
+		{	
+  			dataType = 1046;
+			Start = strStart;
+			End = strEnd;
+		}
+	}
+}

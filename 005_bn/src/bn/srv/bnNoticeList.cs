@@ -1,0 +1,32 @@
+//
+using System;
+using System.Xml.Serialization;
+using System.Xml;
+//
+using alrimex.com;
+//
+namespace bn.srv {
+  [Serializable]
+  public class bnNoticeList:bnData {
+    //
+    [XmlAttribute]
+    public int mPage;
+    [XmlAttribute]
+    public int mCpp;
+    //
+    public entType mToType;
+    //
+    public bnNoticeList() {
+      // Both constructors set the code 1043, which the type table does not map.
+      dataType = 1043;
+    }
+    //
+    public bnNoticeList(int page,int cpp,entType type) {
+      // Each page holds cpp entries, and mToType picks which entity type the notices are for.
+      dataType = 1043;
+      mPage = page;
+      mCpp = cpp;
+      mToType = type;
+    }
+  }
+}

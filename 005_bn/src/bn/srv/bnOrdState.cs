@@ -1,0 +1,27 @@
+using alrimex.com;
+
+namespace bn.srv
+{
+	/// <summary>
+	/// Request changing order mOrder to mState for assignment mAssign.
+	/// </summary>
+	public class bnOrdState : bnData
+	{
+		public int mOrder;
+		public int mAssign;
+		public changeState mState;
+
+		public bnOrdState ()
+		{
+			dataType = 1024;
+		}
+
+		public bnOrdState (int order, int assign, changeState state)
+		{
+			dataType = 1024;
+			mOrder = order;
+			mAssign = assign;
+			mState = state;
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace bn.srv
+{
+	[Serializable]
+	public class bnStoreCarrier:bnData
+	{
+		public string Store;
+		public bool DelAll;
+		/// <summary>
+		/// Carrier seqs as ints; the list starts empty.
+		/// </summary>
+		public List<int> Carrier = new List<int>();
+		public bool ReqList;
+
+		public bnStoreCarrier(string store, bool delAll, bool reqList ) : base()
+		{
+			// Same type code 1058 as brStoreCarrier.
+			dataType = 1058;
+			Store = store;
+			DelAll = delAll;
+			ReqList = reqList;
+		}
+        public bnStoreCarrier() { dataType = 1058; }
+
+		public void add(int gs)
+		{
+            Carrier.Add(gs);
+		}
+	}
+}

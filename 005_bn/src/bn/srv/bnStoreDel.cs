@@ -1,0 +1,24 @@
+/**
+ * bnStoreDel.cs
+ **/
+using System;
+
+namespace bn.srv {
+	[Serializable]
+	public class bnStoreDel:bnData {
+		public String  mSeq;
+
+		//
+		public bnStoreDel() {
+			// The parameterless constructor sets the same code so that deserialized objects keep
+			// their type.
+			dataType = 1042;
+		}
+
+		//
+		public bnStoreDel( String seq) {
+			dataType = 1042;
+			mSeq = seq;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace bn.srv{
+using alrimex.com;
+
+/// <summary>
+/// Message type 1003 that carries a completed order.
+/// </summary>
+public class brDone : brData {
+
+	public ordInf mOrder;
+	public brDone(ordInf doneOrder){
+		dataType=1003;
+		mOrder = doneOrder;
+		}
+	public brDone(){ dataType=1003; }
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace bn.srv
+{
+	/// <summary>
+	/// Business info save result; mResult is true unless it is set otherwise.
+	/// </summary>
+	[Serializable]
+	public class brSetBizInfo : brData
+	{
+		public brSetBizInfo ()
+		{
+			dataType = 1055;
+		}
+
+		public brSetBizInfo (string storeId, bool result)
+		{
+			dataType = 1055;
+			this.mStore = storeId;
+			this.mResult = result;
+		}
+
+		public string mStore;
+		public bool mResult = true;
+	}
+}

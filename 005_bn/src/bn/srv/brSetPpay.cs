@@ -1,0 +1,22 @@
+using System;
+using alrimex.util;
+
+namespace bn.srv {
+    [Serializable]
+    public class brSetPpay : brData {
+        public string mStore;
+        public string mStoreName;
+        /// <summary>
+        /// Stays true when the parameterless constructor is used.
+        /// </summary>
+        public bool mResult = true;
+
+        public brSetPpay() { dataType = 1053; }
+        public brSetPpay(string store, string storeName, bool result) : base() {
+            dataType = 1053;
+            mStore = store;
+            mStoreName = storeName;
+            mResult = result;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Xml.Serialization;
+using System.Collections.Generic;
+using alrimex.com;
+namespace sn.srv{
+	[Serializable]public class srEstmPay:srData{
+		[XmlAttribute]public int mPage;
+		[XmlAttribute]public int mCpp;
+		public int mTotal;
+		public int mOut = 0;
+		public int mIn = 0;
+		/// <summary>
+		/// Starts empty, so mItem is never null here.
+		/// </summary>
+		public List<estmPay> mItem = new List<estmPay>();
+
+        public srEstmPay(){
+            dataType = 17;
+        }
+	}
+
+	[Serializable]public class srEditReq:srData{
+		public bool mSuc;
+		public string mMsg;
+		public ordInf mNew;
+		public int mOrdSeq;
+        /// <summary>
+        /// Parameterless constructor lets XmlSerializer build the object; it must set the same
+        /// dataType 37 as the full constructor.
+        /// </summary>
+        public srEditReq(){
+            dataType = 37;
+        }
+        public srEditReq(bool suc, string msg, ordInf o, int ordSeq){
+            dataType = 37;
+            mSuc = suc;
+            mMsg = msg;
+            mNew = o;
+            mOrdSeq = ordSeq;
+        }
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml.Serialization;
+namespace sn.srv{
+	[Serializable]public class snOrdState:snData{
+		public int mOrder;
+		public alrimex.com.changeState mState;
+		
+		/// <summary>
+		/// Both constructors set dataType 9, so a received message and a built one carry the same
+		/// type.
+		/// </summary>
+		public snOrdState(){
+			dataType = 9;
+		}
+		public snOrdState(int orderSeq,alrimex.com.changeState state){
+			dataType = 9;
+			mOrder = orderSeq;
+			mState = state;
+		}
+	}
+	//use to let 'order' be completed(canceled or done).
+	[Serializable]public class snCancelOrder:snData{
+		public int mOrder;
+		public snCancelOrder(){
+			dataType = 12;
+		}
+		public snCancelOrder(int order){
+			dataType = 12;
+			mOrder = order;
+		}
+	}
+
+}

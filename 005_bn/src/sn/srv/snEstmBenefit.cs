@@ -1,0 +1,28 @@
+using System;
+using System.Net.Sockets;
+using alrimex.util;
+using alrimex.com;
+using System.Xml.Serialization;
+
+namespace sn.srv {
+	[Serializable]
+	public class snEstmBenefit : snData {
+		public string mStart;
+		public string mEnd;
+
+		public snEstmBenefit() : base() {
+			this.dataType = srvType.BENEFIT;
+		}
+
+		/// <summary>
+		/// The range bounds are passed as strings, so their format must match what the server
+		/// parses.
+		/// </summary>
+		public snEstmBenefit(string start, string end) : base() {
+			this.dataType = srvType.BENEFIT;
+			this.mStart = start;
+			this.mEnd = end;
+		}
+		
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using alrimex.com;
+
+namespace sn.srv
+{
+	/// <summary>
+	/// Lookup request that sends the search text in mSearch.
+	/// </summary>
+	[Serializable]
+	public class snNddrLook : snData
+	{
+		public string mSearch;
+
+		public snNddrLook()
+		{
+			dataType = 32;
+		}
+
+		public snNddrLook (string search)
+		{
+			dataType = 32;
+			mSearch = search;
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+
+namespace sn.srv
+{
+    [Serializable]
+    public class srCashProcAnswer : srData
+    {
+        public int mOrd;
+        public int mMuch;
+        public bool mAllow;
+        public bool mSuc;
+        public string mMsg;
+        public int mRemain;
+
+        public srCashProcAnswer() : base() { dataType = 42; }
+        /// <summary>
+        /// remain comes before msg in the arguments, unlike the field order; type code 42.
+        /// </summary>
+        public srCashProcAnswer(int ordSeq, int much, bool allow, bool suc, int remain, string msg) : base()
+        {
+            dataType = 42;
+            mOrd = ordSeq;
+            mSuc = suc;
+            mMsg = msg;
+            mMuch = much;
+            mAllow = allow;
+            mRemain = remain;
+        }
+    }
+}

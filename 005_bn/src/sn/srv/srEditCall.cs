@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using alrimex.com;
+
+namespace sn.srv
+{
+	/// <summary>
+	/// Edit response; the list given to the constructor is stored as it is.
+	/// </summary>
+	[Serializable]
+	public class srEditCall : srData
+	{
+		public List<editItem> mItems;
+
+		public srEditCall()
+		{
+			dataType = 35;
+		}
+
+		public srEditCall(List<editItem> itms)
+		{
+			dataType = 35;
+			mItems = itms;
+		}
+
+		/// <summary>
+		/// Creates the list when it is first needed, so items can be added after default
+		/// construction.
+		/// </summary>
+		public void add(editItem itm)
+		{
+			if(mItems == null)
+			{
+				mItems = new List<editItem>();
+			}
+			mItems.Add(itm);
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using alrimex.com;
+
+namespace sn.srv
+{
+	/// <summary>
+	/// Guest payment state for order Ord, phone mTel and amount Price.
+	/// </summary>
+	[Serializable]
+	public class srGstPay : srData
+	{
+		public payState Stat;
+		public int Ord;
+		public string mTel;
+		public int Price;
+
+		public srGstPay()
+		{
+			dataType = 20;
+		}
+		public srGstPay(payState stat, int order, string tel, int price)
+		{
+			dataType = 20;
+			Stat = stat;
+			Ord = order;
+			mTel = tel;
+			Price = price;
+		}
+	}
+}

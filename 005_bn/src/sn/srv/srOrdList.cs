@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using alrimex.com;
+
+namespace sn.srv
+{
+	/// <summary>
+	/// Order list response; the read cursor is excluded from serialization.
+	/// </summary>
+	[Serializable]
+	public class srOrdList : srData
+	{
+		[NonSerialized]
+		int mAddrIdx = 0;
+
+		public List<ordInf> mOrd = null;
+
+		public srOrdList ()
+		{
+			dataType = 7;
+		}
+
+		/// <summary>
+		/// Returns the next order, or null when none remain.
+		/// </summary>
+		public ordInf next ()
+		{
+			if (mOrd != null && mOrd.Count> mAddrIdx) {
+				return mOrd [mAddrIdx++];
+			}
+			return null;
+		}
+
+		public void reset ()
+		{
+			mAddrIdx = 0;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace sn.srv
+{
+    [Serializable]
+    public class srPickup : srData
+    {
+        public int mOrd;
+        public string mPickupTime;
+
+        public srPickup() : base() { dataType = 33; }
+        /// <summary>
+        /// The pickup time is kept as a string, not parsed; type 33.
+        /// </summary>
+        public srPickup(int ordSeq, string pickupTime) : base()
+        {
+            dataType = 33;
+            mOrd = ordSeq;
+            mPickupTime = pickupTime;
+        }
+    }
+}
