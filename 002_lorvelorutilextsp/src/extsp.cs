@@ -380,15 +380,15 @@ namespace lorvelor.util.extsp
 
                     if (_l1 > -1)
                     {
-                        // The second search also starts from the receipt-start line, not from the
-                        // line of the first match. The text between them is taken from the first
-                        // line on which Search2 occurs.
-                        for (int _j = _receiptStart; _j < _lines.Length; _j++)
+                        // The second search starts right after the first match, on the same line
+                        // or below it.
+                        for (int _j = _l1; _j < _lines.Length; _j++)
                         {
                             int _from = 0;
-                            _p2 = textUtil.lineContains(mSearch2, _lines[_j], true, out _from);
+                            _p2 = textUtil.lineContains(mSearch2, _j == _l1 ? _lines[_j].Substring(_p1) : _lines[_j], true, out _from);
                             if (_p2 > -1)
                             {
+                                _p2 += _j == _l1 ? _p1 : 0;
                                 _l2 = _j;
                                 break;
                             }
@@ -399,12 +399,12 @@ namespace lorvelor.util.extsp
                             // Joins the tail of the first line, every line in between and the head
                             // of the closing line with no separator, so line breaks inside the
                             // span disappear.
-                            string _tmp = _lines[_l1].Substring(_p1);
+                            string _tmp = _lines[_l1].Substring(_p1, (_l1 == _l2 ? _p2 : _lines[_l1].Length) - _p1);
                             for (int _k = _l1 + 1; _k < _l2; _k++)
                             {
                                 _tmp += _lines[_k];
                             }
-                            _tmp += _lines[_l2].Substring(0, _p2);
+                            _tmp += _l2 > _l1 ? _lines[_l2].Substring(0, _p2) : "";
 
                             // Commands are stripped here and again by the Value setter. The second
                             // pass also runs FixOp.

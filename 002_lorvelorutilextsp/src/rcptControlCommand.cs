@@ -58,9 +58,10 @@ namespace lorvelor.util.extsp
             if (mLength > 0 && data.Length >= mLength)
             {
                 string output = "";
-                // The last Length characters are not scanned here, so a command never reads past
-                // the end. They are handled after the loop.
-                for (int i = 0; i < (data.Length - mLength); i++)
+                // Scans every position where a whole command fits; the tail left where the loop
+                // stops is copied after it.
+                int i = 0;
+                for (; i <= (data.Length - mLength); i++)
                 {
                     if (mLength == 1 && data[i] == mKey1)
                     {
@@ -77,20 +78,9 @@ namespace lorvelor.util.extsp
                         output += data[i];
                     }
                 }
-                // 제어문자열 길이에 해당하는 마지막 부분 문자열이 포함되지 않았을경우를 처리하기 위한 부분
-                if (mLength == 1 && data[data.Length - mLength] != mKey1)
+                for (; i < data.Length; i++)
                 {
-                    output += data[data.Length - 1];
-                }
-                else if (mLength > 1)
-                {
-                    if (data[data.Length - mLength] != mKey1 || data[data.Length - mLength + 1] != mKey2)
-                    {
-                        for (int i = data.Length - mLength; i < data.Length; i++)
-                        {
-                            output += data[i]; 
-                        }
-                    }
+                    output += data[i];
                 }
                 return output;
             }
