@@ -153,6 +153,7 @@ namespace gps.bradelin
                 // The body is always decoded as UTF-8 regardless of the response charset.
                 StreamReader reader = new StreamReader(resStream, Encoding.UTF8);
                 string resData = reader.ReadToEnd();
+                res.Close();
                 req = null;
 
                 return resData;

@@ -74,6 +74,7 @@ namespace gps.google
                 Stream resStream = res.GetResponseStream();
                 StreamReader reader = new StreamReader(resStream, Encoding.UTF8);
                 string resData = reader.ReadToEnd();
+                res.Close();
                 req = null;
 
                 return resData;
