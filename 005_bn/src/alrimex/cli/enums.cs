@@ -46,8 +46,8 @@ namespace alrimex.com
     public enum cashState
     {
         none = 0,
-        toGs = 1,
-        toStore = 2,
+        fromStoreToGs = 1,
+        fromGsToStore = 2,
     }
 
     public enum cdReaderType
@@ -73,23 +73,25 @@ namespace alrimex.com
         cancel = 4,
         cancelLocal = 5,
         cancelStore = 6,
-        gsChange = 7,
+        reAssign = 7,
         cancelOrder = 8,
         gsDelay1 = 9,
         gsDelay2 = 10,
         gsPickupDelayClear = 11,
         gsPickupDelay0 = 12,
-        gsPickupDelay5 = 13,
-        gsPickupDelay10 = 14,
-        gsPickupDelay15 = 15,
-        gsPickupDelay20 = 16,
+        delayMore5 = 13,
+        delayMore10 = 14,
+        delayMore15 = 15,
+        delayMore20 = 16,
         storeDelay1 = 17,
         storeDelay2 = 18,
-        dlDelay1 = 19,
-        dlDelay2 = 20,
-        cancelCard = 21,
-        setCard = 22,
+        deliveryDelay1 = 19,
+        deliveryDelay2 = 20,
+        cardOff = 21,
+        cardOn = 22,
         cancelDone = 23,
+        delayMore25 = 24,
+        delayMore30 = 25,
     }
 
     public enum crCfgType

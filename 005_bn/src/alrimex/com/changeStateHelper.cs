@@ -37,9 +37,9 @@ namespace alrimex.com
                 case "storeDelay2":
                     return changeState.storeDelay2;
                 case "dlDelay1":
-                    return changeState.dlDelay1;
+                    return changeState.deliveryDelay1;
                 case "dlDelay2":
-                    return changeState.dlDelay2;
+                    return changeState.deliveryDelay2;
             }
         }
 
@@ -69,9 +69,9 @@ namespace alrimex.com
                     return "storeDelay1";
                 case changeState.storeDelay2:
                     return "storeDelay2";
-                case changeState.dlDelay1:
+                case changeState.deliveryDelay1:
                     return "dlDelay1";
-                case changeState.dlDelay2:
+                case changeState.deliveryDelay2:
                     return "dlDelay2";
                 case changeState.cancelDone:
                     return "cancelDone";

@@ -44,7 +44,7 @@ namespace alrimex.com {
 			xh.wE("col", mCol);
 			xh.wE("dir", mDir);
 			if (secNodeName != null && secNodeName.Length > 0) {
-				xh.sE(secNodeName);
+				xh.eE();
 			}
 		}
 

@@ -30,13 +30,6 @@ namespace alrimex.com
 		}
 	}
 
-	public enum ifmCmd
-	{
-		none,
-		callDisable,
-		callEnable
-	}
-
 	/// <summary>
 	/// Maps ifmCmd to a stored code and back. "NA", null and any unknown code all read back as
 	/// none.

@@ -5,9 +5,9 @@ namespace alrimex.com
     /// </summary>
     public enum saleType
     {
-        none   ,
-        total  ,
-        cash   ,
-        card
+        ALL    ,
+        TOTAL  ,
+        CASH   ,
+        CARD
     }
 }

@@ -64,10 +64,6 @@ public class storeInf{
 
 
 	public storeInf(){}
-	/// <summary>
-	/// The ci argument is assigned to mCardInfo and then overwritten by cardinfo, so only the later
-	/// argument is kept; mCadInfo is never set here.
-	/// </summary>
 	public storeInf(String seq,String id,String name,String addr,String tel,String hp
 			,int remain,String reg,bool prePay
 			,int cookTime,String gpsAddr1,String gpsAddr2,double lon, double lat
@@ -118,7 +114,7 @@ public class storeInf{
 		mOverArea=overArea;
 		mOverDist = overDist;
 		mHowDist=howDist;
-		mCardInfo=cardinfo;
+		mCadInfo=cardinfo;
 		mOfcName=ofcName;
 		mOfcSeq = ofcSeq;
 		mFailReg=failReg;

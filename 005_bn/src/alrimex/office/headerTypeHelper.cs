@@ -1,4 +1,3 @@
-using nn.core;
 using alrimex.util;
 
 namespace alrimex.office {
@@ -12,13 +11,13 @@ namespace alrimex.office {
 
 			switch (t) {
 				case "HT": return headerType.bradelin;
-				case "BD": return headerType.pelvilio;
-				case "WN": return headerType.lorrezo;
-				case "CC": return headerType.cytalin;
-				case "BB": return headerType.teltatia;
-				case "BC": return headerType.normefen;
-				case "BG": return headerType.tallazo;
-				case "BV": return headerType.alvilio;
+				case "BD": return headerType.bedalo;
+				case "WN": return headerType.wncall;
+				case "CC": return headerType.cacall;
+				case "BB": return headerType.bab114;
+				case "BC": return headerType.bestcall;
+				case "BG": return headerType.burego;
+				case "BV": return headerType.bsvc;
 				// An unknown code, an empty file, or a null read all fall back to the first header
 				// type.
 				default: return headerType.bradelin;

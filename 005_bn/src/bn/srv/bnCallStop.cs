@@ -10,7 +10,7 @@ namespace bn.srv
 		
 			//
 			public bnCallStop() {
-					// Code 1098 is not in the type table.
+					// Code 1098, which the type table maps back to this class.
 					dataType = 1098;
 			}
 			//

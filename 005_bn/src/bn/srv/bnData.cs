@@ -73,10 +73,7 @@ namespace bn.srv {
 				        // The caller picks the serializer type, which has to be this object's type
 				        // or a base type that can serialize it.
 				        XmlSerializer ser = new XmlSerializer(type);
-				        XmlTextWriter writer = new XmlTextWriter(mem, new UTF8Encoding(false));
-				        // Settings on an XmlTextWriter built directly may be null or read-only, so
-				        // this line can throw.
-				        writer.Settings.OmitXmlDeclaration = true;
+				        XmlWriter writer = XmlWriter.Create(mem, new XmlWriterSettings { OmitXmlDeclaration = true, Encoding = new UTF8Encoding(false) });
 				        // Without the empty namespace map the root element carries xsi and xsd
 				        // namespace attributes, unlike genXml.
 				        ser.Serialize(writer, this);
@@ -104,8 +101,7 @@ namespace bn.srv {
     // /////
     public static Type getType(int dataType) {
     // Maps a request code to the class used to deserialize it. Null means no body type is
-    // registered for that code, and unknown codes also give null. Codes 1011 and 1022 both map to
-    // bnGsChange, and 1035 and 1058 both map to bnStoreCarrier.
+    // registered for that code, and unknown codes also give null.
     switch (dataType) {
       case 1000:  //DtReqLogin
         return typeof(bnLogin); 
@@ -130,7 +126,7 @@ namespace bn.srv {
       case 1010:  //DtReqGsList
         return typeof(bnGsList); 
       case 1011:  //DtReqGsCharge
-        return typeof(bnGsChange); 
+        return typeof(bnGsCharge); 
       case 1012:  //DtReqAgentReg
         return typeof(bnAgentReg); 
       case 1013:  //DtReqAgentList
@@ -167,52 +163,52 @@ namespace bn.srv {
         return null; 
       case 1029:  //DtReqGsDetl
         return null; 
-      case 1030:  //DtReqAgentDetl
-        return null; 
-      case 1031:  //DtReqPasswordChange
-        return null; 
-      case 1032:  //DtReqSelOfficeAddr
-        return null; 
-      case 1033:  //DtReqOfficeDetl
-        return null; 
-      case 1034:  //DtReqRegOffice
-        return null; 
-      case 1035:  //DtReqStoreCarrier
-        return typeof(bnStoreCarrier); 
+      case 1030:
+        return typeof(bnAddrDel); 
+      case 1031:
+        return typeof(bnAskShare); 
+      case 1032:
+        return typeof(bnAllowShare); 
+      case 1033:
+        return typeof(bnShareFin); 
+      case 1034:
+        return typeof(bnEstm); 
+      case 1035:
+        return typeof(bnStoreAddr); 
       case 1036:  //DtReqPassword
         return null; 
       case 1037:  //DtReqSimpleOrdList
         return null; 
       case 1038:  //DtReqGsId
         return null; 
-      case 1039:  //DtReqLocalDetl
-        return null; 
-      case 1040:  //DtReqAddr
-        return null; 
+      case 1039:
+        return typeof(bnStoreAddrDel); 
+      case 1040:
+        return typeof(bnAgentDel); 
       case 1041:  //DtReqStoreLogin
         return null; 
       case 1042:  //DtReqStoreDel
-        return null; 
+        return typeof(bnStoreDel); 
       case 1043:  //DtReqNoticeList
-        return null; 
+        return typeof(bnNoticeList); 
       case 1044:  //DtReqPolicyDetl
         return null; 
       case 1045:  //DtReqCalc
         return null; 
       case 1046:  //DtReqIeSum
-        return null; 
-      case 1047:  //DtReqSalary
-        return null; 
-      case 1048:  //DtReqChange
-        return null; 
-      case 1049:  //DtReqIncome
-        return null; 
+        return typeof(bnIeSum); 
+      case 1047:
+        return typeof(bnIe); 
+      case 1048:
+        return typeof(bnIe); 
+      case 1049:
+        return typeof(bnPw); 
       case 1050:  //DtReqExpend
         return null; 
       case 1051:  //DtReqCarryOver
         return null; 
       case 1052:
-        return null; 
+        return typeof(bnAlive); 
       case 1053:  //DtReqSetPpay
         return typeof(bnSetPpay); 
       case 1054:  //DtReqGetPpay
@@ -220,7 +216,7 @@ namespace bn.srv {
       case 1055:  //DtReqSetBizInfo
         return typeof(bnSetBizInfo); 
       case 1056:  //DtReqtStateGs
-        return null; 
+        return typeof(bnGsState); 
       case 1057:  //DtReqStConState
         return null; 
       case 1058:  //DtReqAgentCarrier
@@ -229,14 +225,14 @@ namespace bn.srv {
         return null; 
       case 1060:  //DtReqOfcState
         return typeof(bnOfcState); 
-      case 1061:  //DtReqOfc
-        return null; 
+      case 1061:
+        return typeof(bnCfg); 
       case 1062:  //DtReqCrCfg
         return typeof(bnCrCfg); 
       case 1063:  //DtReqAddPpay
         return typeof(bnAddPay); 
       case 1064:  //DtReqTaPrepayList
-        return null; 
+        return typeof(bnPrepayList); 
       case 1065:  //DtReqDistPay
         return typeof(bnDistPay); 
       case 1066:  //DtReqZipSearch
@@ -245,28 +241,42 @@ namespace bn.srv {
         return typeof(bnStoreArea); 
       case 1068:  //DtReqShare
         return null; 
-      case 1069:  //DtReqRegShare
-        return null; 
-      case 1070:  //DtReqUnregShare
-        return null; 
-      case 1071:  //DtReqUpdateShare
-        return null; 
+      case 1069:
+        return typeof(bnCrLocReq); 
+      case 1070:
+        return typeof(bnGsAssignCancel); 
+      case 1071:
+        return typeof(bnZipSearch2); 
       case 1072:  //DtReqCheckShare
         return null; 
-      case 1073:  //DtReqOStoreReg
-        return null; 
-      case 1074:  //DtReqOStoreDel
-        return null; 
+      case 1073:
+        return typeof(bnDistPayGroup); 
+      case 1074:
+        return typeof(bnDistPayTblDel); 
       case 1075:  //DtReqOStoreList
         return null; 
       case 1076:  //DtReqHelper
         return typeof(bnHelper); 
       case 1077:  //DtReqShEstm
         return typeof(bnShEstm); 
+      case 1080: return typeof(bnShareList);
+      case 1082: return typeof(bnEditCall);
+      case 1083: return typeof(bnOverArea);
+      case 1084: return typeof(bnOverAreaGroup);
+      case 1086: return typeof(bnZipSearchEx);
+      case 1088: return typeof(bnEditReq);
+      case 1089: return typeof(bnEstmPrepay);
+      case 1090: return typeof(bnEstmPrepay);
+      case 1091: return typeof(bnEstmOrdlist);
+      case 1092: return typeof(bnEstmSalaryInOut);
+      case 1093: return typeof(bnEstm);
+      case 1094: return typeof(bnOverArea2);
+      case 1095: return typeof(bnOverAreaGroup2);
+      case 1098: return typeof(bnCallStop);
       case 1099:
         return typeof(bnEstm3); 
     }
-    // Any code not listed above, including the gap from 1078 to 1098, falls through to null.
+    // Any code not listed above falls through to null.
     return null;
   }
 }

@@ -13,7 +13,7 @@ namespace bn.srv {
 		
 		//
 		public bnGsCharge() {
-			// Uses code 1011, but the type table maps 1011 to bnGsChange and not to this class.
+			// Code 1011, which the type table maps back to this class.
 			dataType = 1011;
 		}
 

@@ -12,7 +12,7 @@ namespace bn.srv
 	
 		//
 		public bnIeSum() {
-  		// Code 1046, which the type table maps to null.
+  		// Code 1046, which the type table maps back to this class.
   		dataType = 1046;
 		}
 

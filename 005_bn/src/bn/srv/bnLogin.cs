@@ -2,7 +2,6 @@ using System;
 using System.Net.Sockets;
 using alrimex.util;
 using alrimex.com;
-using nn.net;
 using System.Xml.Serialization;
 
 namespace bn.srv {

@@ -17,7 +17,7 @@ namespace bn.srv {
     public entType mToType;
     //
     public bnNoticeList() {
-      // Both constructors set the code 1043, which the type table does not map.
+      // Both constructors set the code 1043, which the type table maps back to this class.
       dataType = 1043;
     }
     //

@@ -8,7 +8,7 @@ namespace bn.srv {
 	{
 		//
 		public bnOverAreaGroup2() {
-			// Code 1095 is not in the type table. The class name differs from the file name.
+			// Code 1095, which the type table maps back to this class.
 			dataType = 1095;
 		}
 		

@@ -22,8 +22,7 @@ namespace bn.srv
 
 		public bnShareFin(string from, string fromName, string to, string toName)
 		{
-			// This overload sets dataType 1031, while the parameterless constructor sets 1033.
-			dataType = 1031;
+			dataType = 1033;
 			mFrom = from;
 			mFromName = fromName;
 			// A null recipient leaves mTo null.

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using nn.core;
 using alrimex.util;
-using nn.net;
 using alrimex.com;
 
  namespace bn.srv {

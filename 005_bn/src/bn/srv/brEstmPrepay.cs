@@ -4,7 +4,6 @@ using alrimex.util;
 using alrimex.com;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using nn.core;
 
 namespace bn.srv {
 	[Serializable]

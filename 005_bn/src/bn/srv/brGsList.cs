@@ -7,10 +7,7 @@ namespace bn.srv
     [Serializable]
     public class brGsList : brData
     {
-        /// <summary>
-        /// Starts null, so a list must be assigned before add or next is called.
-        /// </summary>
-        public List<gsInf> mGs;
+        public List<gsInf> mGs = new List<gsInf>();
         public int mPage = 1;
         public int mTotal = 0;
 

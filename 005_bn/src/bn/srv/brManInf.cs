@@ -11,13 +11,9 @@ namespace bn.srv
 	[Serializable]
 	public class brManInf:brData
 	{
-        /// <summary>
-        /// All three lists start null. Assign them before calling add or the next methods, which
-        /// would otherwise throw.
-        /// </summary>
-        public List<agentInf> mAgent;
-        public List<storeInf> mStore;
-        public List<gsInf> mGs;
+        public List<agentInf> mAgent = new List<agentInf>();
+        public List<storeInf> mStore = new List<storeInf>();
+        public List<gsInf> mGs = new List<gsInf>();
 
 		public string mBrId;
 		public string mAgId;

@@ -23,12 +23,9 @@ namespace bn.srv
 		int mAddrIdx = 0;
 
 
-		/// <summary>
-		/// This overload leaves dataType at its base-class value, unlike the parameterless
-		/// constructor.
-		/// </summary>
 		public brOrdList (int page, int total, searchInf sk)
 		{
+			dataType = 1006;
 			mPage = page;
 			mTotal = total;
 			mSk = sk;

@@ -40,7 +40,7 @@ namespace bn.srv
 		public brSummary(int reg, int assign, int complete, int cancel, int card, int total, int remain,
 						  searchInf sk)
 		{
-			dataType = 1007;
+			dataType = 1018;
 			mSk = sk;
 			mReg = reg;
 			mAssign = assign;

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using alrimex.util;
-using nn.core;
 
 namespace bn.srv {
 	[Serializable]

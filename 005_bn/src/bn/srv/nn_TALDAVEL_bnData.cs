@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using alrimex.com;
 using alrimex.util;
 using sn.srv;
+using brType = bn.srv.bnType;
 
 namespace bn.srv
 {
@@ -335,10 +336,7 @@ namespace bn.srv
 		public List<noticeItem> mList;
 		public int mPage = 1;
 		int mIdx = 0;
-		/// <summary>
-		/// This constructor does not set dataType, unlike the parameterless one.
-		/// </summary>
-		public brNotice(int page) { mPage = page; }
+		public brNotice(int page) { dataType = brType.LIST_NOTICE; mPage = page; }
 		public void add(noticeItem n)
 		{
 			if (mList == null)

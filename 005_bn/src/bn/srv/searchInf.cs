@@ -96,6 +96,7 @@ namespace bn.srv
 
         public void fromXml(xmlItems items)
         {
+            items.next();
             mSkAgent = items.getText("agent");
             mSkStartDate = items.getText("star");
             mSkEndDate = items.getText("end");

@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using alrimex.util;
 using alrimex.com;
 using System.Xml.Serialization;
-using nn.core;
 
 namespace bn.srv {
 //#region 배정

@@ -1,4 +1,4 @@
-namespace fennevan.srv
+namespace sn.srv
 {
     /// <summary>
     /// Zero is none, the value a default-initialized field holds.
@@ -6,6 +6,7 @@ namespace fennevan.srv
     public enum addrType
     {
         none    = 0,
-        apart   = 1
+        ADDR    = 1,
+        DIST    = 2
     }
 }

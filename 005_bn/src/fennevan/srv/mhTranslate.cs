@@ -1,4 +1,4 @@
-namespace fennevan.srv
+namespace sn.srv
 {
     public enum mhTranslate
     {   

@@ -29,6 +29,7 @@ namespace sn.srv
 	[Serializable]
 	public class srCfg : srData
 	{
+		public const int TYPE = 25;
 		int Idx = 0;
 		public List<cfgItem>				Items = new List<cfgItem>();
 

@@ -20,6 +20,7 @@ namespace sn.srv{
 	}
 
 	[Serializable]public class srEditReq:srData{
+		public const int TYPE = 37;
 		public bool mSuc;
 		public string mMsg;
 		public ordInf mNew;

@@ -17,6 +17,7 @@ namespace sn.srv
 	[Serializable]
 	public class srStateInfo : srData
 	{
+		public const int TYPE = 31;
 		/// <summary>
 		/// Never initialized here, so it can arrive null.
 		/// </summary>

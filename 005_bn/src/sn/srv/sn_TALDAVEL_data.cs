@@ -55,6 +55,7 @@ namespace sn.srv
 	[Serializable]
 	public class srCrMsg : srData
 	{
+		public const int TYPE = 29;
 		public int							mOrder;
 		public crMsg						mMsg;
 

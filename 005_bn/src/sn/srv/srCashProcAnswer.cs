@@ -5,6 +5,7 @@ namespace sn.srv
     [Serializable]
     public class srCashProcAnswer : srData
     {
+        public const int TYPE = 42;
         public int mOrd;
         public int mMuch;
         public bool mAllow;

@@ -224,6 +224,7 @@ namespace sn.srv
     [Serializable]
     public class srCashProc : srData
     {
+        public const int TYPE = 40;
         public int mOrd;
         public string mCrName;
         /// <summary>

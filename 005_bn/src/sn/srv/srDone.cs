@@ -6,6 +6,7 @@ namespace sn.srv
     [Serializable]
     public class srDone : srData
     {
+        public const int TYPE = 4;
         public ordInf mOrder;
 
         public srDone(ordInf doneOrder) : base()

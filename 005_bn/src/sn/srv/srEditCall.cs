@@ -10,6 +10,7 @@ namespace sn.srv
 	[Serializable]
 	public class srEditCall : srData
 	{
+		public const int TYPE = 35;
 		public List<editItem> mItems;
 
 		public srEditCall()

@@ -9,6 +9,7 @@ namespace sn.srv
 	[Serializable]
 	public class srGstPay : srData
 	{
+		public const int TYPE = 20;
 		public payState Stat;
 		public int Ord;
 		public string mTel;

@@ -12,6 +12,7 @@ namespace sn.srv
     [Serializable]
     public class srMhMsg : srData
     {
+        public const int TYPE = 1000;
         public string mData;
         public string mSido;
         public string mGugun;

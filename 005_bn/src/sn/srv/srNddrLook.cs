@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using alrimex.util;
-using nn.net;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using alrimex.com;

@@ -10,6 +10,7 @@ namespace sn.srv
 	[Serializable]
 	public class srOrdList : srData
 	{
+		public const int TYPE = 7;
 		[NonSerialized]
 		int mAddrIdx = 0;
 

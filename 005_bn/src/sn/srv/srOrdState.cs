@@ -1,5 +1,4 @@
 using alrimex.com;
-using nn.net;
 using alrimex.util;
 using System;
 using System.Xml.Serialization;
@@ -12,6 +11,7 @@ namespace sn.srv {
 	/// </summary>
 	[Serializable]
 	public class srOrdState : srData {
+		public const int TYPE = 9;
 
 		public int mOrder;
 		public changeState mState;

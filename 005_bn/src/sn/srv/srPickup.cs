@@ -5,6 +5,7 @@ namespace sn.srv
     [Serializable]
     public class srPickup : srData
     {
+        public const int TYPE = 33;
         public int mOrd;
         public string mPickupTime;
 

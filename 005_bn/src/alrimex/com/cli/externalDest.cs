@@ -2,7 +2,7 @@ namespace alrimex.com.cli
 {
     public enum externalDest
     {
-        none        = 0,
+        NONE        = 0,
         bon         = 1,
         /// <summary>
         /// Counting continues from bon, so bonZuk is 2 and etc is 4.
