@@ -90,5 +90,13 @@ namespace stm.tests
             Assert.Equal(30, daumService.HttpWait);
             Assert.Equal(30, aiService.HttpWait);
         }
+
+        [Fact]
+        public void BothDistancesAgreeInMetres()
+        {
+            // one degree of latitude near Seoul is about 111 km by either formula
+            Assert.InRange(Geo.DistanceBetweenPlaces(127.0, 37.0, 127.0, 38.0) * 1000, 110000, 112500);
+            Assert.InRange(Geo.GetDistanceBetweenPoints(37.0, 127.0, 38.0, 127.0), 110000, 112500);
+        }
     }
 }

@@ -55,7 +55,7 @@ namespace gps
             double a1 = 6378135.0;
             double b1 = 6356750.0;
 
-            double R = Math.Sqrt((Math.Pow((a1 * b1 * Math.Cos(lat1 / 180 * PIx)), 2.0)) / (Math.Pow(a1 * Math.Cos(lat1 / 180 * PIx), 2.0) + Math.Pow(b1 * Math.Sin(lat1 / 180 * PIx), 2.0)));
+            double R = Math.Sqrt((Math.Pow(a1 * a1 * Math.Cos(lat1 / 180 * PIx), 2.0) + Math.Pow(b1 * b1 * Math.Sin(lat1 / 180 * PIx), 2.0)) / (Math.Pow(a1 * Math.Cos(lat1 / 180 * PIx), 2.0) + Math.Pow(b1 * Math.Sin(lat1 / 180 * PIx), 2.0)));
             distanceBetweenPoints = R * c;
             return distanceBetweenPoints;
         }

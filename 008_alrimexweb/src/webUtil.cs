@@ -44,6 +44,7 @@ namespace alrimex.web
 					// The body is always decoded as UTF-8, whatever charset the server declares.
 					StreamReader ioReader = new StreamReader( dataStream, System.Text.Encoding.UTF8 );
 					string strDoc = ioReader.ReadToEnd();
+					httpRes.Close();
 
 					httpReq = null;
 					return strDoc;

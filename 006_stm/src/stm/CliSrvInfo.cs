@@ -4,8 +4,8 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Updates.util.extinet;
-using Updates.util.updater;
+using lorvelor.util.extinet;
+using lorvelor.util.updater;
 
 namespace stm {
     //======================================================================
@@ -27,7 +27,7 @@ namespace stm {
                 // port.
                 Random rand = new Random(DateTime.Now.Second);
                 // Picks a port in [mPort, mPort + mListenCount - 1]; e.g. 9000 with 3 gives 9000
-                // to 9002. A count of 0 makes Next throw.
+                // to 9002. A negative count makes Next throw.
                 return mPort + rand.Next(0, mListenCount);
             }
         }

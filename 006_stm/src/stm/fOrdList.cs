@@ -10,6 +10,7 @@ using sn.srv;
 using System.IO;
 using System.Diagnostics;
 using stm.Data;
+using OrderInfo = alrimex.com.ordInf;
 
 
 namespace stm {
@@ -771,7 +772,7 @@ namespace stm {
                             ListViewItem li2 = lCarrierMsg.Items.Insert(addpos, pickuptimeMsg);
                             li2.Tag = ord.mCrMsg;
                         } else {
-                            lCarrierMsg.Items.Add("");
+                            lCarrierMsg.Items.Insert(addpos, "");
                         }
                         li.ForeColor = textColor(ord);
                     }
@@ -977,8 +978,8 @@ namespace stm {
                         #endregion
 
                         #region 배달 완료(기사앱)
-                        case changeState.doneOrder:
-                        case changeState.doneAssign: {
+                        case changeState.normalDone:
+                        case changeState.cardDone: {
                             li = getRow(ss.mOrder);
                             if (li != null) {
                                 o = (OrderInfo)(li.Tag);
@@ -991,7 +992,7 @@ namespace stm {
                         #endregion
 
                         #region 완료 복구(기사앱)
-                        case changeState.backwardDone: { 
+                        case changeState.cancelDone: { 
                             li = getRow(ss.mOrder);
                             if(li != null) {
                                 o = (OrderInfo)(li.Tag);
@@ -1010,7 +1011,7 @@ namespace stm {
                     switch (ss.mState) {
                         case changeState.cancelOrder:
                         case changeState.cancelAssign:
-                        case changeState.backwardDone:
+                        case changeState.cancelDone:
                             break;
 
                         case changeState.storeDelay1:
@@ -1044,8 +1045,8 @@ namespace stm {
                             mSndPlayer.play(soundType.def);
                             break;
 
-                        case changeState.doneOrder:
-                        case changeState.doneAssign:
+                        case changeState.normalDone:
+                        case changeState.cardDone:
                             mSndPlayer.play(soundType.complete);
                             break;
 
@@ -1215,6 +1216,7 @@ namespace stm {
                 }
                 #endregion
 
+                case 24:
                 case 36:
                 case 39: {
                     ucGpsReg.doHandle(data);
@@ -1229,7 +1231,7 @@ namespace stm {
 
                         // The detail panel is refreshed before the row, and only when the edited
                         // order is the one selected.
-                        if (lOrdList.SelectedItems.Count > 0 && li.Equals(lOrdList.SelectedItems[0])) {
+                        if (li != null && lOrdList.SelectedItems.Count > 0 && li.Equals(lOrdList.SelectedItems[0])) {
                             showInfo(e.mNew);
                         }
                         updateOrdInfo(e.mNew);
@@ -1496,7 +1498,7 @@ namespace stm {
             if (lOrdList.SelectedItems.Count > 0) {
                 OrderInfo o = (OrderInfo)lOrdList.SelectedItems[0].Tag;
                 if(isOrder(o)) {
-                    snOrdState ss = new snOrdState(o.SEQ, changeState.pickupDelay5);
+                    snOrdState ss = new snOrdState(o.SEQ, changeState.storeDelay1);
                     Global.Client.writeUTF8(ss.ToString());
                 }
             }
@@ -1511,7 +1513,7 @@ namespace stm {
             if (lOrdList.SelectedItems.Count > 0) {
                 OrderInfo o = (OrderInfo)lOrdList.SelectedItems[0].Tag;
                 if (isOrder(o)) {
-                    snOrdState ss = new snOrdState(o.SEQ, changeState.pickupDelay10);
+                    snOrdState ss = new snOrdState(o.SEQ, changeState.storeDelay2);
                     Global.Client.writeUTF8(ss.ToString());
                 }
             }
@@ -1702,6 +1704,8 @@ namespace stm {
         /// Uses the static INST, so a form must already have been constructed.
         /// </summary>
         public static void setUiMode(uiMode mode) {
+            // The clicks on the list and the waiting-call matching follow the panel shown.
+            Global.StoreCfg.DistPay = mode == uiMode.distpay;
             switch (mode) {
                 case uiMode.area:
                 default:
@@ -1927,7 +1931,7 @@ namespace stm {
                 if (Global.StoreCfg.DistPay) {
                     ucGpsPn.prepareRegNewOrd();
                 } else {
-                    ucDlInfoBar.show(null);
+                    ucDlInfoBar.show((OrderInfo)null);
                 } 
             }
         }

@@ -9,6 +9,7 @@ using alrimex.cli;
 using alrimex.com;
 
 using sn.srv;
+using OrderInfo = alrimex.com.ordInf;
 
 /// <summary>
 /// 배달 콜 정보, 등록
@@ -434,6 +435,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
         this.chkTime8.TabIndex = 7;
         this.chkTime8.Text = "40분";
         this.chkTime8.UseVisualStyleBackColor = true;
+        this.chkTime8.CheckedChanged += new System.EventHandler(this.chkTime1_CheckedChanged);
         // 
         // chkTime7
         // 
@@ -445,6 +447,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
         this.chkTime7.TabIndex = 6;
         this.chkTime7.Text = "35분";
         this.chkTime7.UseVisualStyleBackColor = true;
+        this.chkTime7.CheckedChanged += new System.EventHandler(this.chkTime1_CheckedChanged);
         // 
         // chkTime6
         // 
@@ -456,6 +459,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
         this.chkTime6.TabIndex = 5;
         this.chkTime6.Text = "30분";
         this.chkTime6.UseVisualStyleBackColor = true;
+        this.chkTime6.CheckedChanged += new System.EventHandler(this.chkTime1_CheckedChanged);
         // 
         // chkTime5
         // 
@@ -1320,7 +1324,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
         };
     }
 
-    private alrimex.com.OrderInfo mSelOrd;
+    private OrderInfo mSelOrd;
     private alrimex.com.cli.externalDest mExtDest;
 
     private string getRegCnt() {
@@ -1420,7 +1424,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 snNew s = new snNew(addrSeq, totaladdr, cntStr, guest, card == "Y", txtComment.Text, chkPack.Checked,
                     price, chkPPay.Checked, null, null, null, null, null, null, 0, 0, 0, 0, chkOnPay.Checked, b2bCo);
 
-                s.mSellNo = 0;
+                s.mSellNo = mRegSell;
                 Global.Client.writeUTF8("" +s);
                 // Only the new-order path clears the form after sending. An edit leaves the fields
                 // as they are.
@@ -1708,6 +1712,9 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 txtTel1.Text = txtTel2.Text = txtTel3.Text = "";
             }
             showAddr(o.TO);            
+            mSelAddr = null;
+            mSearchAddr = null;
+            txtAddr1.Text = txtAddr2.Text = "";
 
             this.chkPack.Checked = o.PACK;
             this.txtPrice.Text = o.PRICE > 0 ? o.PRICE.ToString() : "";
@@ -1743,7 +1750,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
 
     #region 시간대 버튼 눌렀을 때 한개만.. 선택가능하게
     /// <summary>
-    /// Wired to chkHurry and chkTime1 to chkTime5. Checking one of them clears every box in
+    /// Wired to chkHurry and chkTime1 to chkTime8. Checking one of them clears every box in
     /// mChkTimes except the sender; hurry is not in the array, so checking it clears all times.
     /// </summary>
     private void chkTime1_CheckedChanged(object sender, System.EventArgs e) {
@@ -1785,13 +1792,13 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
         }
 
         switch (Global.Office.State) {
-            case officeState.GOOD:                
-            case officeState.NORMAL:
+            case officeState.none:                
+            case officeState.smooth:
                 this.lbOfficeState.Text = "원활 " + Global.Office.Name;                
                 this.lbOfficeState.BackColor = SystemColors.Control;
                 this.lbOfficeState.ForeColor = Color.Black;
                 break;
-            case officeState.BAD:
+            case officeState.delay:
                 this.lbOfficeState.Text = "지연 " + Global.Office.Name;
                 // Reassign the colours only when they change, so repeated updates in the BAD state
                 // do not repaint.
@@ -1801,7 +1808,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 }
                 refreshOfficeState();
                 break;
-            case officeState.VERY_BAD:
+            case officeState.overflow:
                 this.lbOfficeState.Text = "폭주 " + Global.Office.Name;                
                 refreshOfficeState();
                 break;
@@ -1814,7 +1821,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
     /// </summary>
     public void refreshOfficeState() {
         officeState os = Global.Office.State;
-        if (os == officeState.VERY_BAD) {
+        if (os == officeState.overflow) {
             if (this.lbOfficeState.BackColor == Color.Red) {
                 this.lbOfficeState.BackColor = Color.White;
                 this.lbOfficeState.ForeColor = Color.Red;
@@ -2060,8 +2067,8 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                                     btnDistPayPanel.Visible = item.Val == "Y";
                                     break;
                                 case "hide_pack":
-                                    chkPack.Enabled = false;
-                                    chkPack.Visible = false;
+                                    chkPack.Enabled = item.Val != "Y";
+                                    chkPack.Visible = item.Val != "Y";
                                     break;
                             }
                         }
@@ -2114,10 +2121,10 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 chkTime7.Enabled = Global.Office.OfcDelay > 35 ? false : enable;
                 chkTime8.Enabled = Global.Office.OfcDelay > 40 ? false : enable;
             } else {
-                // With no delay, every box in mChkTimes is enabled. chkHurry is not in that array
-                // and keeps its current Enabled state.
+                // With no delay, every box in mChkTimes follows the edit permission. chkHurry is not
+                // in that array and keeps its current Enabled state.
                 foreach (CheckBox chk in mChkTimes) {
-                    chk.Enabled = true;
+                    chk.Enabled = enable;
                 }
             }
         }
