@@ -13,7 +13,7 @@ namespace stm.tests
 {
     public class LibTests
     {
-        static string tempDir()
+        internal static string tempDir()
         {
             string d = Path.Combine(Path.GetTempPath(), "stmt" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(d);

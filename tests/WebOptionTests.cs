@@ -44,13 +44,6 @@ namespace stm.tests
             t.Start();
         }
 
-        static string tempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "stmw" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         [Fact]
         public void approvals_of_a_period_with_totals_receipt_and_excel()
         {
@@ -82,7 +75,7 @@ namespace stm.tests
                 StmHarness.field<ToolStripMenuItem>(f, "cmiViewReceipt").PerformClick();
                 Assert.Equal("http://api.cardsales.example/receipt?authno=30012001&date=2026-11-02&store=st1", url);
 
-                string xls = Path.Combine(tempDir(), "auth.xls");
+                string xls = Path.Combine(LibTests.tempDir(), "auth.xls");
                 new ListViewExcel(xls, l).save();
                 string text = File.ReadAllText(xls);
                 Assert.Contains("<th>승인번호</th>", text);
@@ -131,7 +124,7 @@ namespace stm.tests
         [Fact]
         public void sound_chosen_in_options_is_saved_and_played_and_off_plays_none()
         {
-            string dir = tempDir(), old = Global.ExecDir, b = Path.Combine(dir, "sound", "b.wav");
+            string dir = LibTests.tempDir(), old = Global.ExecDir, b = Path.Combine(dir, "sound", "b.wav");
             Directory.CreateDirectory(Path.Combine(dir, "sound"));
             wav(Path.Combine(dir, "sound", "a.wav"));
             wav(b);

@@ -168,11 +168,9 @@ namespace stm {
             }
             if (mOrdList != null) {
                 mOrdList.doHandle(data);
-                if (mOrdList != null && ActiveMdiChild != mOrdList) mTbn[formType.ordList].BackColor = Color.Orange;
-                if (mOrdList != null) {
-                    ordSummary s = mOrdList.getSummary();
-                    showStatus(2, "신규 " + s.mNew + "  배송 " + s.mDelivery + "  완료 " + s.mDone + "  취소 " + s.mCancel + "  카드 " + s.mCard + "  전체 " + s.mTotal);
-                }
+                if (ActiveMdiChild != mOrdList) mTbn[formType.ordList].BackColor = Color.Orange;
+                ordSummary s = mOrdList.getSummary();
+                showStatus(2, "신규 " + s.mNew + "  배송 " + s.mDelivery + "  완료 " + s.mDone + "  취소 " + s.mCancel + "  카드 " + s.mCard + "  전체 " + s.mTotal);
             }
         }
 
