@@ -154,7 +154,7 @@ namespace stm.tests
         public void WaitingCallsAreDroppedOrRegisteredAndNoAddressIsRefused()
         {
             using (StmHarness h = new StmHarness()) {
-                fOrdList f = h.login();
+                h.login();
                 ucDlInfo b = bar;
                 // no address: the bar's own check, nothing sent
                 string said = null;
@@ -164,7 +164,7 @@ namespace stm.tests
                 StmHarness.pump(() => false, 300);
                 Assert.False(h.got("<snNew"));
                 // an external order text becomes a waiting call; dropping it sends nothing
-                f.doHandle(new srMhMsg("A1;010-5555-6666;서울시 강남구 역삼동 823-1;15000;카드;", alrimex.com.cli.externalDest.NONE, null));
+                h.exec("mh st1 - A1;010-5555-6666;서울시 강남구 역삼동 823-1;15000;카드;");
                 StmHarness.wait(() => h.row(0) != null);
                 show(h, 0);
                 Assert.Equal("등록", c<Button>(b, "btnReg").Text);
@@ -172,7 +172,7 @@ namespace stm.tests
                 Assert.Null(h.row(0));
                 Assert.False(h.got("<snCancelOrder"));
                 // "등록" in the note registers it at once through the bar
-                f.doHandle(new srMhMsg("A2;010-5555-7777;서울시 강남구 논현동 12;9000;선결제;등록", alrimex.com.cli.externalDest.NONE, null));
+                h.exec("mh st1 - A2;010-5555-7777;서울시 강남구 논현동 12;9000;선결제;등록");
                 StmHarness.wait(() => h.row(1) != null);
                 Assert.Equal(new object[] { "논현동 12", "010-5555-7777", true }, new object[] { ord(h, 1).TO, ord(h, 1).TOTEL, ord(h, 1).mOnPay });
             }
@@ -259,6 +259,13 @@ namespace stm.tests
                     new object[] { o.mGpsSido, o.mGpsGuGun, o.mGpsDong, o.mGpsBunji, o.mGpsDetail, o.TO, o.CNT, o.PRICE, o.mGstLat, o.mGstLon, o.PAY });
                 Assert.InRange(o.mDist, 560, 680);
                 StmHarness.wait(() => c<ComboBox>(gps, "cbDong").Text == "");
+                // the next order is picked from the same lists again
+                foreach (string cb in new[] { "cbSido", "cbGuGun", "cbDong" })
+                    c<ComboBox>(gps, cb).SelectedIndex = 0;
+                c<TextBox>(gps, "txtBunji").Text = "1420";
+                c<Button>(gps, "btnReg").PerformClick();
+                StmHarness.wait(() => h.row(2) != null);
+                Assert.Equal("둔산동 1420", ord(h, 2).TO);
                 // a click on the list shows the order in the panel, not for registering again
                 show(h, 1);
                 Assert.Equal("920", c<TextBox>(gps, "txtBunji").Text);
@@ -291,7 +298,7 @@ namespace stm.tests
         public void ExternalOrderTextBecomesAWaitingCallThePanelRegisters()
         {
             using (StmHarness h = gpsLogin()) {
-                fOrdList.INST.doHandle(new srMhMsg("M7;010-3333-4444;대전광역시 서구 둔산동 920 가람아파트;12000;카드;", alrimex.com.cli.externalDest.NONE, "b2bco"));
+                h.exec("mh st1 b2bco M7;010-3333-4444;대전광역시 서구 둔산동 920 가람아파트;12000;카드;");
                 StmHarness.wait(() => h.row(0) != null);
                 ordInf w = ord(h, 0);
                 Assert.Equal(new object[] { "둔산동", "920", "가람아파트", "010-3333-4444", true }, new object[] { w.mGpsDong, w.mGpsBunji, w.mGpsDetail, w.TOTEL, w.CARD });

@@ -28,8 +28,9 @@ namespace stm.tests
                 NameValueCollection nvc = new NameValueCollection();
                 nvc.Add("a", "1 2");
                 nvc.Add("b", "x");
-                string r = new httpIO(Encoding.UTF8, 5).get(srv.Url + "q", null, nvc, httpEncoding.urlencode);
-                Assert.Equal("?a=1+2&b=x&", r);
+                // each call closes its response, so the host keeps answering
+                for (int i = 0; i < 5; i++)
+                    Assert.Equal("?a=1+2&b=x&", new httpIO(Encoding.UTF8, 5).get(srv.Url + "q", null, nvc, httpEncoding.urlencode));
                 Assert.Null(new httpIO(Encoding.UTF8, 5).get("http://127.0.0.1:1/", null, null, httpEncoding.none));
             }
         }

@@ -28,6 +28,7 @@ namespace stm.tests
                     try { c = mListener.GetContext(); } catch { return; }
                     string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     byte[] b = Encoding.UTF8.GetBytes(reply(c.Request, body));
+                    c.Response.ContentLength64 = b.Length;
                     c.Response.OutputStream.Write(b, 0, b.Length);
                     c.Response.Close();
                 }

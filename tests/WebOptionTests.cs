@@ -203,8 +203,9 @@ namespace stm.tests
         [Fact]
         public void update_check_by_index_and_by_version()
         {
-            Assert.False(new CliSrvInfo("h", 1, config.Prog.mVersion, "http://127.0.0.1:1/p.zip", 1).newVer());
-            Assert.True(new CliSrvInfo("h", 1, "0.0.0.1", "http://127.0.0.1:1/p.zip", 1).newVer());
+            // the build's version, as a prog.xml would give it
+            Assert.False(new CliSrvInfo("h", 1, "1.0.0.0", "http://127.0.0.1:1/p.zip", 1).newVer());
+            Assert.True(new CliSrvInfo("h", 1, "1.0.0.1", "http://127.0.0.1:1/p.zip", 1).newVer());
 
             // with the updater beside the program: the index <package>2.dat names a file of the program folder
             string exeDir = Path.GetDirectoryName(Application.ExecutablePath), value = null;

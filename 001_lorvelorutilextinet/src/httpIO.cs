@@ -136,6 +136,7 @@ namespace lorvelor.util.extinet {
 							StreamReader reader2 = new StreamReader(stream2);
 
 							string resp = reader2.ReadToEnd();
+							wresp.Close();
 							System.Diagnostics.Trace.WriteLine(String.Format("File uploaded, server response is: {0}", resp));
 
 							return (resp);	
@@ -201,6 +202,7 @@ namespace lorvelor.util.extinet {
 				StreamReader reader2 = new StreamReader(stream2, mEncoding);
 
 				string rstr = reader2.ReadToEnd();
+				resp.Close();
 				wr = null;
 		
 				return (rstr);

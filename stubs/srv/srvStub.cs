@@ -395,6 +395,9 @@ namespace stubs.srv
                             push(s, s.mCfg);
                             return true;
                         }
+                        case "mh":
+                            push(mStores[a[1]], new srMhMsg(rest(a, 3), alrimex.com.cli.externalDest.NONE, a[2] == "-" ? null : a[2]));
+                            return true;
                         case "orders":
                             foreach (store s in mStores.Values) {
                                 foreach (ordInf x in s.mOrds)

@@ -174,6 +174,7 @@ public class ucGpsReg : UserControl {
 
     public void prepareRegNewOrd() {
         mSelOrd = null;
+        cbSido.SelectedIndex = cbGuGun.SelectedIndex = cbDong.SelectedIndex = -1;
         cbSido.Text = cbGuGun.Text = cbDong.Text = "";
         txtBunji.Text = txtDetail.Text = txtTel.Text = txtPrice.Text = txtMsg.Text = "";
         chkCard.Checked = chkHurry.Checked = false;

@@ -164,6 +164,9 @@ namespace sn.srv
                     case 44:
                         xml = new XmlSerializer(typeof(srUsageAgree));
                         return (srData)xml.Deserialize(sr);
+                    case 1000:
+                        xml = new XmlSerializer(typeof(srMhMsg));
+                        return (srData)xml.Deserialize(sr);
                 }
             }
             catch (Exception ex)

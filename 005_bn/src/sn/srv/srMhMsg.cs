@@ -29,7 +29,7 @@ namespace sn.srv
         public string mB2B;
         public alrimex.com.cli.externalDest mExtDest;
 
-        string mAddrData;
+        public string mAddrData;
 
         /// <summary>
         /// Long and short province names. Long names repeat with several short forms, and
