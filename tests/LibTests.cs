@@ -33,6 +33,34 @@ namespace stm.tests
                     Assert.Equal("?a=1+2&b=x&", new httpIO(Encoding.UTF8, 5).get(srv.Url + "q", null, nvc, httpEncoding.urlencode));
                 Assert.Null(new httpIO(Encoding.UTF8, 5).get("http://127.0.0.1:1/", null, null, httpEncoding.none));
             }
+            // the base64 of "a~~~" holds '+' and '=', and the server reads it as sent
+            using (localHttp srv = new localHttp((req, body) => req.QueryString["v"]))
+            {
+                NameValueCollection nvc = new NameValueCollection();
+                nvc.Add("v", "a~~~");
+                Assert.Equal("YX5+fg==", new httpIO(Encoding.UTF8, 5).get(srv.Url, null, nvc, httpEncoding.base64));
+            }
+        }
+
+        [Fact]
+        public void httpIO_postWithFile_sends_fields_and_file_with_a_boundary()
+        {
+            string file = Path.Combine(tempDir(), "a.txt");
+            File.WriteAllText(file, "hello");
+            NameValueCollection nvc = new NameValueCollection();
+            nvc.Add("k", "v");
+            using (localHttp srv = new localHttp((req, body) => req.ContentType + "|" + body))
+            {
+                // each upload closes its response, so the host keeps answering; every constructor gives a boundary
+                foreach (httpIO io in new[] { new httpIO(), new httpIO(), new httpIO(), new httpIO(Encoding.UTF8, 5) })
+                {
+                    string[] r = io.postWithFile(srv.Url, file, "a.txt", "f", "text/plain", nvc).Split('|');
+                    string b = r[0].Substring(r[0].IndexOf("boundary=") + 9);
+                    Assert.NotEqual("", b);
+                    Assert.Equal("\r\n--" + b + "\r\nContent-Disposition: form-data; name=\"k\"\r\n\r\nv\r\n--" + b
+                        + "\r\nContent-Disposition: form-data; name=\"f\"; filename=\"a.txt\"\r\nContent-Type: text/plain\r\n\r\nhello\r\n--" + b + "--\r\n", r[1]);
+                }
+            }
         }
 
         [Fact]
@@ -54,10 +82,15 @@ namespace stm.tests
         {
             using (localHttp srv = new localHttp((req, body) => req.HttpMethod + ":" + req.Url.Query + body))
             {
-                Assert.Equal("GET:?k=v", webUtil.httpRequest(srv.Url + "?k=v", 5));
+                // each request closes its response, so the host keeps answering
+                for (int i = 0; i < 5; i++)
+                    Assert.Equal("GET:?k=v", webUtil.httpRequest(srv.Url + "?k=v", 5));
                 Assert.Equal("POST:a=1&b=2", webUtil.httpPost(srv.Url, null, new webPair[] { new webPair("a", "1"), new webPair("b", "2") }, 5));
                 Assert.Null(webUtil.httpRequest("http://127.0.0.1:1/", 5));
             }
+            // the form body is read back field by field, as a server parses it
+            using (localHttp srv = new localHttp((req, body) => System.Web.HttpUtility.ParseQueryString(body)["a"]))
+                Assert.Equal("1 & b=2+3", webUtil.httpPost(srv.Url, null, new webPair[] { new webPair("a", "1 & b=2+3") }, 5));
         }
 
         [Fact]

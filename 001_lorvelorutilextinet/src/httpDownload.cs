@@ -108,12 +108,13 @@ namespace lorvelor.util.extinet {
 						String savePath = mPath;
 						byte[] data_array = new byte[1024];
 						// A single path overwrites mPath each time. Otherwise the file name is the
-						// text after the last '/', saved under mDownloadDir.
+						// text after the last '/' before any query, saved under mDownloadDir.
 						if(mPath!=null){
 							FileInfo finfo = new FileInfo(mPath);
 							stream = File.Open(mPath,FileMode.Create);
 						}else{
-							string fileName = mUrl[i].Substring(mUrl[i].LastIndexOf('/')+1);
+							string fileName = mUrl[i].Split('?')[0];
+							fileName = fileName.Substring(fileName.LastIndexOf('/')+1);
 							savePath = mDownloadDir+"\\"+fileName;
 							stream = File.Open(savePath,FileMode.Create);
 						}
@@ -140,6 +141,11 @@ namespace lorvelor.util.extinet {
 						}
 						stream.Close();
 						stream = null;
+						// A file cut short by stop() is removed, not processed or reported done.
+						if(mStop){
+							File.Delete(savePath);
+							break;
+						}
 						if(mEncType!=httDownEncType.none){
 							encryptFile(savePath,mEncType);
 						}

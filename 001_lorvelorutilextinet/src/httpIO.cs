@@ -39,19 +39,21 @@ namespace lorvelor.util.extinet {
 			mLocalBufferSize = 2048;
 			mEncoding = Encoding.UTF8;
 			// The boundary comes from the current tick count in hex, so it differs per instance;
-			// the other constructors leave it null unless Boundary is set.
+			// every constructor sets it, and Boundary can replace it.
 			mBoundary = "---------------------------" + DateTime.Now.Ticks.ToString("x");
 		}
 		public httpIO(Encoding encoding)
 		{
 			mLocalBufferSize = 2048;
 			mEncoding = encoding;
+			mBoundary = "---------------------------" + DateTime.Now.Ticks.ToString("x");
 		}
 		public httpIO(Encoding encoding,int timeOut)
 		{
 			mLocalBufferSize = 2048;
 			mEncoding = encoding;
 			mTimeOut = timeOut;
+			mBoundary = "---------------------------" + DateTime.Now.Ticks.ToString("x");
 		}
 		public httpIO(Encoding encoding, int timeOut,string referer)
 		{
@@ -59,6 +61,7 @@ namespace lorvelor.util.extinet {
 			mEncoding = encoding;
 			mTimeOut = timeOut;
 			mReferer = referer;
+			mBoundary = "---------------------------" + DateTime.Now.Ticks.ToString("x");
 		}
 
 		/// <summary>
@@ -215,8 +218,8 @@ namespace lorvelor.util.extinet {
 		}
 
 		/// <summary>
-		/// Turns v into bytes with the instance encoding, then base64 or URL encoding. With none,
-		/// or on an exception, v is returned unchanged.
+		/// Turns v into bytes with the instance encoding, then base64 (URL-encoded for the query) or
+		/// URL encoding. With none, or on an exception, v is returned unchanged.
 		/// </summary>
 		private string encode(string v,httpEncoding encoding)
 		{
@@ -233,7 +236,7 @@ namespace lorvelor.util.extinet {
 					string s2 = mEncoding.GetString(bt2);
 					System.Diagnostics.Trace.WriteLine(encoding+" encode. src:"+v+" , enc: "+base64+" , reverse:"+s2);
 				}
-				return(base64);
+				return(System.Web.HttpUtility.UrlEncode(base64));
 			}
 			else if(encoding==httpEncoding.urlencode)
 			{

@@ -128,11 +128,11 @@ namespace alrimex.web
 		static string getQuery( webPair[] pairs )
 		{
 			if ( pairs != null && pairs.Length > 0 ) {
-				// Keys and values are joined as given, without URL encoding; e.g. pairs
-				// (a,1),(b,2) give "a=1&b=2".
-				string s = pairs[ 0 ].mKey + "=" + pairs[ 0 ].mVal;
+				// Keys and values are URL-encoded and joined; e.g. pairs (a,1),(b,x y) give
+				// "a=1&b=x+y".
+				string s = WebUtility.UrlEncode( pairs[ 0 ].mKey ) + "=" + WebUtility.UrlEncode( pairs[ 0 ].mVal );
 				for ( int i = 1; i < pairs.Length; ++i ) {
-					s = s + "&" + pairs[ i ].mKey + "=" + pairs[ i ].mVal;
+					s = s + "&" + WebUtility.UrlEncode( pairs[ i ].mKey ) + "=" + WebUtility.UrlEncode( pairs[ i ].mVal );
 				}
 
 				Debug.WriteLine( s );
