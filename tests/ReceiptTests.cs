@@ -87,6 +87,14 @@ namespace stm.tests
             Assert.Equal(dest, c.parse(text).Destination);
         }
 
+        [Fact]
+        public void search_of_two_words_finds_its_line()
+        {
+            rcptConditionCollection c = new rcptConditionCollection("t", "고객 주문서", "");
+            c.add(new rcptConditionLine(rcptField.dest, "배달 주소", 1));
+            Assert.Equal("ABC", c.parse("고 객 주 문 서\n배달 주소\nABC").Destination);
+        }
+
         [Theory]
         [InlineData(rcptFix.none, null, "Tel: 010-12\r\n34")]
         [InlineData(rcptFix.remove, "Tel:", " 010-12\r\n34")]
@@ -123,6 +131,12 @@ namespace stm.tests
             rcptControlCollection cmds = new rcptControlCollection();
             cmds.add(new rcptControlCommand((char)0x1B, '!', 3, "font"));
             Assert.Equal(expected, cmds.fix(data));
+        }
+
+        [Fact]
+        public void one_char_command_is_found_at_the_end()
+        {
+            Assert.Equal(2, new rcptControlCommand((char)0x1B, ' ', 1, "esc").search("AB\x1B", 0));
         }
 
         [Fact]

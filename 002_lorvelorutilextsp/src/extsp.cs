@@ -639,12 +639,17 @@ namespace lorvelor.util.extsp
         /// </summary>
         public void sendTestData(String data)
         {
-            mData[TESTPORT] = data;
-            handleData(TESTPORT);
+            lock (mData)
+            {
+                mData[TESTPORT] = data;
+                handleData(TESTPORT);
+            }
         }
 		/// <summary>
 		/// SerialPort raises DataReceived on a secondary thread, so the callback runs off the UI
-		/// thread. Each read is appended to the buffer kept under the sender's port name.
+		/// thread. Each read is appended to the buffer kept under the sender's port name. The
+		/// ports share mData and the project's conditions, so one read at a time is buffered and
+		/// parsed.
 		/// </summary>
 		private void DataReceivedHandler(object sender, SerialDataReceivedEventArgs e)
 		{
@@ -652,10 +657,13 @@ namespace lorvelor.util.extsp
             {
                 SerialPort sp = (SerialPort)sender;
                 string outData = sp.ReadExisting();
-                mData[sp.PortName] += outData;
-                System.Diagnostics.Trace.WriteLine(outData);
+                lock (mData)
+                {
+                    mData[sp.PortName] += outData;
+                    System.Diagnostics.Trace.WriteLine(outData);
 
-                handleData(sp.PortName);
+                    handleData(sp.PortName);
+                }
             }
             catch (Exception _ex)
             {
@@ -691,10 +699,9 @@ namespace lorvelor.util.extsp
 
 		/// <summary>
 		/// Cuts one complete receipt off the front of the port's buffer and returns it, or null
-		/// when no end sequence is present yet. The end sequences are tried in array order, and the
-		/// first one found anywhere in the buffer wins, even if another sequence occurs earlier in
-		/// the text. The sequence itself is dropped, and whatever follows it stays in the buffer
-		/// for the next call.
+		/// when no end sequence is present yet. The receipt ends at whichever end sequence occurs
+		/// first in the text. The sequence itself is dropped, and whatever follows it stays in the
+		/// buffer for the next call.
 		/// </summary>
 		private string getReceiptPart(String port)
 		{
@@ -709,6 +716,17 @@ namespace lorvelor.util.extsp
 						int _pos = _endChars[_i].indexOfEndChars(mData[port], false);
 						if(_pos > -1)
 						{
+							// A later sequence in the array that occurs earlier in the text ends
+							// the receipt instead.
+							for(int _k=_i+1;_k <_endChars.Length;_k++)
+							{
+								int _q = _endChars[_k].indexOfEndChars(mData[port], false);
+								if(_q > -1 && _q < _pos)
+								{
+									_pos = _q;
+									_i = _k;
+								}
+							}
 							string _result = mData[port].Substring(0,_pos);
 
 							System.Diagnostics.Trace.WriteLine("Found end of receipt.");

@@ -510,8 +510,8 @@ namespace lorvelor.util.extsp {
                 foreach (string str in priority) {
                     foreach (EncodingInfo ei in einfs) {
                         // DisplayName follows the UI culture, so which entries match depends on
-                        // it.
-                        if (ei.DisplayName.IndexOf(str, StringComparison.OrdinalIgnoreCase) > -1) {
+                        // it. An entry matching several strings is kept in its first group only.
+                        if (ei.DisplayName.IndexOf(str, StringComparison.OrdinalIgnoreCase) > -1 && !newEi.Contains(ei)) {
                             newEi.Add(ei);
                         }
                     }

@@ -31,8 +31,8 @@ namespace lorvelor.util.extsp
         }
 
         /// <summary>
-        /// Returns the first index at or after start where Key1 is followed by Key2, or -1. data
-        /// must not be null.
+        /// Returns the first index at or after start where Key1 is followed by Key2, or -1. With
+        /// Length 1 only Key1 is matched. data must not be null.
         /// </summary>
         public int search(string data, int start)
         {
@@ -40,7 +40,7 @@ namespace lorvelor.util.extsp
             {
                 for (int i = start; i <= (data.Length - mLength); i++)
 			    {
-                    if (data[i] == mKey1 && data[i+1] == mKey2)
+                    if (data[i] == mKey1 && (mLength == 1 || data[i+1] == mKey2))
                     {
                         return i;
                     }

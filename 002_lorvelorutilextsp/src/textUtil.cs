@@ -28,12 +28,13 @@ namespace lorvelor.util.extsp
         {
             orginalLength = 0;
 
-            // In this branch search must not be empty and line must not be null, because both are
-            // indexed directly.
+            // In this branch line must not be null, because it is indexed directly. Blanks inside
+            // search are skipped too, so a search of two words still matches.
             if (ignoreBlank)
             {
                 int tempPos = 0;
-                for (int i = 0; i < line.Length; i++)
+                search = Regex.Replace(search, @"\s", "");
+                for (int i = 0; i < line.Length && search.Length > 0; i++)
                 {
                     // The first character must match exactly, case included. The comparison below
                     // ignores case only for the rest.
