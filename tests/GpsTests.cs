@@ -74,6 +74,27 @@ namespace stm.tests
         }
 
         [Fact]
+        public void AiRegisterSendsSignsInNamesIntact()
+        {
+            aiService ai = new aiService();
+            aiRegResult reg = ai.regBld("o1", "서울특별시", "중구", "태평로1가", "R&D센터 1+1", "31-2", "세종대로", "110-2", 126.9782, 37.5665);
+            Assert.Equal("R&D센터 1+1", ai.jfind("서울특별시", "중구", "태평로1가", "31-2").mResult[0].mBld);
+            Assert.Equal("OK", ai.delBld("o1", "서울특별시", true, reg.mSeq).mResult);
+        }
+
+        [Fact]
+        public void RepeatedLookupsKeepAnswering()
+        {
+            // each lookup closes its response, so the pooled connections to a host never run out
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.NotNull(new googleService().getAddrLonLat("대전광역시 서구 둔산동 920"));
+                Assert.Equal(1, new daumService().getAddrLonLat("부산광역시 연제구 중앙대로 1001").totalCount);
+                Assert.Equal(1, new aiService().jfind("서울특별시", "중구", "태평로1가", "31").mCount);
+            }
+        }
+
+        [Fact]
         public void UnknownAddressFindsNothing()
         {
             Assert.Null(new googleService().getAddrLonLat("서울특별시 중구 없는길 1"));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Xml.Serialization;
 using alrimex.web;
@@ -126,6 +127,44 @@ namespace stm.tests
             r.Close();
             c.Close();
             Assert.Equal(SQLiteError.ERR_EXCEPTION, new SQLiteConnect(db).Open());
+        }
+
+        // An ifDb whose queries find no row; counts the readers it hands out that are still open.
+        class noRowDb : ifDb, ifDbReader
+        {
+            internal int mOpen;
+            public void init() { }
+            public void close() { }
+            public bool isUsable() { return true; }
+            public bool tableExists(string table) { return true; }
+            public bool tableCreate(string table, string qry) { return true; }
+            public bool execute(string q) { return false; }
+            public ifDbReader qryReader(string q) { mOpen++; return this; }
+            public int qryInt(string qry) { return 0; }
+            public bool checkDriver() { return true; }
+            void ifDbReader.close() { mOpen--; }
+            public bool read() { return false; }
+            public int getInt(int ordinal) { return 0; }
+            public int getInt(string col) { return 0; }
+            public double getDouble(int ordinal) { return 0; }
+            public double getDouble(string col) { return 0; }
+            public string getString(int ordinal) { return null; }
+            public string getString(string col) { return null; }
+        }
+
+        [Fact]
+        public void geoCache_misses_close_their_readers()
+        {
+            // the Access driver geoCache.init opens is not here, so the cache gets its database directly
+            noRowDb db = new noRowDb();
+            geoCache gc = new geoCache();
+            typeof(geoCache).GetField("mDb", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gc, db);
+            double lon, lat, dist;
+            string bld, road;
+            bool isRoad;
+            Assert.False(gc.checkPos("서울특별시 중구 없는길 1", out lon, out lat, out bld, out road, out isRoad));
+            Assert.False(gc.checkRoute(126.978371, 37.566535, 127.036505, 37.500186, "R", out dist));
+            Assert.Equal(0, db.mOpen);
         }
 
         [Fact]

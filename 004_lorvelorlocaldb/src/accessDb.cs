@@ -113,9 +113,11 @@ namespace lorvelor.local.db
 			if (mConn != null) {
 				ifDbReader rdr = qryReader (qry);
 				if (rdr != null && rdr.read ()) {
-					int lret = rdr.getInt (0);
-					rdr.close ();
-					return lret;
+					try {
+						return rdr.getInt (0);
+					} finally {
+						rdr.close ();
+					}
 				}
 				if (rdr != null) {
 					rdr.close ();

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace lorvelor.local.db
 {
@@ -113,14 +114,14 @@ namespace lorvelor.local.db
                     string insQry = null;
                     if (isRoadAddr)
                     {
-                        // Doubles are formatted with the current culture, so a comma-decimal
-                        // locale would write "127,5" and break the statement.
-                        insQry = string.Format("insert into POSCACHE ( PC_ADDR, PC_TYPE, PC_LON, PC_LAT, PC_BLDNAME ) values( '{0}', '{1}', {2}, {3}, '{4}' )",
+                        // Doubles are formatted with the invariant culture, so the statement
+                        // always gets a dot as decimal separator.
+                        insQry = string.Format(CultureInfo.InvariantCulture, "insert into POSCACHE ( PC_ADDR, PC_TYPE, PC_LON, PC_LAT, PC_BLDNAME ) values( '{0}', '{1}', {2}, {3}, '{4}' )",
                            escQuote(addr), "R", lon, lat, (bldName != null) ? escQuote(bldName) : ""); 
                     }
                     else
                     {
-                        insQry = string.Format("insert into POSCACHE ( PC_ADDR, PC_TYPE, PC_LON, PC_LAT, PC_ROADADDR, PC_BLDNAME ) values( '{0}', '{1}', {2}, {3}, '{4}', '{5}' )",
+                        insQry = string.Format(CultureInfo.InvariantCulture, "insert into POSCACHE ( PC_ADDR, PC_TYPE, PC_LON, PC_LAT, PC_ROADADDR, PC_BLDNAME ) values( '{0}', '{1}', {2}, {3}, '{4}', '{5}' )",
                            escQuote(addr), "J", lon, lat, (roadAddr != null) ? escQuote(roadAddr) : "", (bldName != null) ? escQuote(bldName) : "");  
                     }
                     mDb.execute(insQry);
@@ -141,7 +142,7 @@ namespace lorvelor.local.db
             if (mDb != null)
             {
                 string qry = String.Format("select PC_LON, PC_LAT, PC_TYPE, PC_ROADADDR, PC_BLDNAME from POSCACHE where PC_ADDR='{0}' and PC_LON<>0.0 and PC_LAT<>0.0", escQuote(addr));
-                // Only the first matching row is used; if none is read the reader is not closed.
+                // Only the first matching row is used.
                 ifDbReader r = mDb.qryReader(qry);
                 if (r != null && r.read())
                 {
@@ -160,6 +161,10 @@ namespace lorvelor.local.db
                     r.close();
                     return true;
                 }
+                if (r != null)
+                {
+                    r.close();
+                }
             }
             return false;
         }
@@ -170,13 +175,13 @@ namespace lorvelor.local.db
             {
                 // The match is exact on the double values, so coordinates must come back
                 // byte-for-byte as stored to hit.
-                string qry = String.Format("select count(*) from POSROUTE where PR_LON1={0} and PR_LAT1={1} and PR_LON2={2} and PR_LAT2={3} and PR_TYPE='{4}'", 
+                string qry = String.Format(CultureInfo.InvariantCulture, "select count(*) from POSROUTE where PR_LON1={0} and PR_LAT1={1} and PR_LON2={2} and PR_LAT2={3} and PR_TYPE='{4}'", 
                     lon1, lat1, lon2, lat2, escQuote(type));
 
                 int cnt = mDb.qryInt(qry);
                 if (cnt <= 0)
                 {
-                    string insQry = String.Format("insert into POSROUTE ( PR_LON1, PR_LAT1, PR_LON2, PR_LAT2, PR_TYPE, PR_DIST ) values( {0}, {1}, {2}, {3}, '{4}', {5} )",
+                    string insQry = String.Format(CultureInfo.InvariantCulture, "insert into POSROUTE ( PR_LON1, PR_LAT1, PR_LON2, PR_LAT2, PR_TYPE, PR_DIST ) values( {0}, {1}, {2}, {3}, '{4}', {5} )",
                             lon1, lat1, lon2, lat2, escQuote(type), dist);
 
                     mDb.execute(insQry);
@@ -191,7 +196,7 @@ namespace lorvelor.local.db
             dist = 0.0;
             if (mDb != null)
             {
-                string qry = String.Format("select PR_DIST from POSROUTE where PR_LON1={0} and PR_LAT1={1} and PR_LON2={2} and PR_LAT2={3} and PR_TYPE='{4}'",
+                string qry = String.Format(CultureInfo.InvariantCulture, "select PR_DIST from POSROUTE where PR_LON1={0} and PR_LAT1={1} and PR_LON2={2} and PR_LAT2={3} and PR_TYPE='{4}'",
                         lon1, lat1, lon2, lat2, escQuote(type));
                 ifDbReader r = mDb.qryReader(qry);
                 if (r != null && r.read())
@@ -199,6 +204,10 @@ namespace lorvelor.local.db
                     dist = r.getDouble("PR_DIST");
                     r.close();
                     return true;
+                }
+                if (r != null)
+                {
+                    r.close();
                 }
             }
             return false;

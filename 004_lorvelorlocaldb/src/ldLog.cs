@@ -16,9 +16,8 @@ namespace lorvelor.local.db
             if (mF == null)
             {
                 FileInfo i = new FileInfo("c:\\temp\\localdb.log");
-                // OpenWrite starts at the file head without truncating, so each run overwrites
-                // earlier text from the start.
-                mF = i.OpenWrite();
+                // Opened for appending, so each run adds its lines after the earlier ones.
+                mF = i.Open(FileMode.Append, FileAccess.Write);
             }
             if (mF != null && bytes != null && bytes.Length > 0)
             {

@@ -102,8 +102,7 @@ namespace lorvelor.local.db
             {
                 OdbcCommand c = mConn.CreateCommand();
                 c.CommandText = q;
-                // The reader stays open until the caller closes it; qryInt and geoCache close it
-                // only after a successful read.
+                // The reader stays open until the caller closes it.
                 OdbcDataReader r = c.ExecuteReader();
                 if (r != null)
                 {
@@ -122,9 +121,18 @@ namespace lorvelor.local.db
                 ifDbReader r = qryReader(qry);
                 if (r != null && r.read())
                 {
-                    int ret = r.getInt(0);
+                    try
+                    {
+                        return r.getInt(0);
+                    }
+                    finally
+                    {
+                        r.close();
+                    }
+                }
+                if (r != null)
+                {
                     r.close();
-                    return ret;
                 }
             }
             return 0;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -193,10 +194,10 @@ namespace gps.bradelin
             postValues.Add("jibun", jibun != null ? jibun : "");
             postValues.Add("doro", doro != null ? doro : "");
             postValues.Add("dorono", dorono != null ? dorono : "");
-            // Coordinates use the current culture's ToString, so the decimal separator follows the
-            // machine culture.
-            postValues.Add("lon", lon.ToString());
-            postValues.Add("lat", lat.ToString());
+            // Coordinates are written with the invariant culture, so the decimal separator is
+            // always a dot.
+            postValues.Add("lon", lon.ToString(CultureInfo.InvariantCulture));
+            postValues.Add("lat", lat.ToString(CultureInfo.InvariantCulture));
             string resp = httpPost("http://ai.bradelin.example/cfg/reg", postValues);
             if (resp != null)
             {
@@ -226,8 +227,7 @@ namespace gps.bradelin
         }
 
         /// <summary>
-        /// Values are joined as key=value pairs in dictionary enumeration order and are not
-        /// URL-encoded here.
+        /// Values are URL-encoded and joined as key=value pairs in dictionary enumeration order.
         /// </summary>
         public  string httpPost(string url, Dictionary<string, string> data)
         {
@@ -239,10 +239,10 @@ namespace gps.bradelin
                 // catch turns into a null result.
                 if (postEnum.MoveNext())
                 {
-                    postData = postEnum.Current.Key + "=" + postEnum.Current.Value;
+                    postData = postEnum.Current.Key + "=" + ue(postEnum.Current.Value);
                     while (postEnum.MoveNext())
                     {
-                        postData += "&" + postEnum.Current.Key + "=" + postEnum.Current.Value;
+                        postData += "&" + postEnum.Current.Key + "=" + ue(postEnum.Current.Value);
                     }
                 }
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);

@@ -132,9 +132,8 @@ namespace gps.google
                     if (i > 0)
                     {
                         mDong = dongBuilding[0];
-                        // Replace removes every occurrence of the first word plus a space, not
-                        // only the leading one.
-                        mBuilding = g.short_name.Replace(dongBuilding[0] + " ", "");
+                        // Only the leading word and the space after it are cut off.
+                        mBuilding = g.short_name.Substring(dongBuilding[0].Length + 1);
                         return;
                     }
                 }
