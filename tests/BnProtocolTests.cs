@@ -133,6 +133,8 @@ namespace stm.tests
             Assert.Null(mi.nextStore());
 
             Assert.Equal(bnType.AGENTCHARGE, reply<brAgentCharge>(new brAgentCharge()).dataType);
+            Assert.Null(new brAgentList(1, 0).next());
+            Assert.Null(reply<brAgentList>(new brAgentList(1, 0)).next());
         }
 
         [Fact]
@@ -163,6 +165,46 @@ namespace stm.tests
             string xml = pw.genXmlDec(typeof(bnPw));
             Assert.StartsWith("<bnPw", xml);
             Assert.Equal("b", ((bnPw)IoHelper.xml2Obj(xml, typeof(bnPw))).ChrPw);
+            Assert.DoesNotContain('\0', pw.genMmXml(typeof(bnPw)));
+        }
+
+        [Fact]
+        public void brClientxx_connects_reconnects_after_close_and_stops_when_the_server_closes()
+        {
+            TcpListener srv = new TcpListener(IPAddress.Loopback, 0);
+            srv.Start();
+            int port = ((IPEndPoint)srv.LocalEndpoint).Port;
+            ManualResetEvent conn = new ManualResetEvent(false), recv = new ManualResetEvent(false);
+            brClientxx cli = new brClientxx(d => { if (d is brOfMsg) recv.Set(); });
+            try
+            {
+                Assert.True(cli.connect("127.0.0.1", port));
+                using (TcpClient s = srv.AcceptTcpClient())
+                {
+                    cli.close();
+                    s.ReceiveTimeout = 5000;
+                    Assert.Equal(0, s.GetStream().Read(new byte[1], 0, 1));   // the socket is closed
+                }
+
+                Assert.True(cli.connect("127.0.0.1", port, ok => conn.Set()));
+                using (TcpClient s = srv.AcceptTcpClient())
+                {
+                    Assert.True(conn.WaitOne(5000));
+                    Thread.Sleep(2500);   // past the receive loop's first pass
+                    byte[] body = Encoding.UTF8.GetBytes(new brOfMsg("hi").ToString());
+                    byte[] pre = BitConverter.GetBytes(IPAddress.HostToNetworkOrder(body.Length));
+                    s.GetStream().Write(pre, 0, 4);
+                    s.GetStream().Write(body, 0, body.Length);
+                    Assert.True(recv.WaitOne(5000));
+                }
+                Thread loop = (Thread)typeof(brClientxx).GetField("mThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(cli);
+                Assert.True(loop.Join(5000));   // the server closed: the receive loop ends
+            }
+            finally
+            {
+                cli.close();
+                srv.Stop();
+            }
         }
 
         [Fact]

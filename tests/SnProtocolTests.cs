@@ -210,6 +210,40 @@ namespace stm.tests
             }
         }
 
+        [Fact]
+        public void SnClientxxConnectsSynchronouslyAndStopsWhenTheServerCloses()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            snClientxx a = new snClientxx(null), b = new snClientxx(null);
+            ManualResetEvent conn = new ManualResetEvent(false);
+            BlockingCollection<srData> got = new BlockingCollection<srData>();
+            b.setOnRecv(d => got.Add(d));
+            try
+            {
+                Assert.True(a.connect("127.0.0.1", port));
+                l.AcceptTcpClient().Close();
+
+                Assert.True(b.connect("127.0.0.1", port, ok => conn.Set()));
+                using (TcpClient srv = l.AcceptTcpClient())
+                {
+                    Assert.True(conn.WaitOne(5000));
+                    byte[] f = frame(new srPickup(1, "10:00").ToString());
+                    srv.GetStream().Write(f, 0, f.Length);
+                    Assert.IsType<srPickup>(take(got));
+                }
+                Thread loop = (Thread)typeof(snClientxx).GetField("mThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(b);
+                Assert.True(loop.Join(5000));   // the server closed: the receive loop ends
+            }
+            finally
+            {
+                a.close();
+                b.close();
+                l.Stop();
+            }
+        }
+
         static srData take(BlockingCollection<srData> q)
         {
             Assert.True(q.TryTake(out srData d, 5000));
@@ -243,6 +277,10 @@ namespace stm.tests
 
             Assert.Null(new srMhMsg(text, alrimex.com.cli.externalDest.NONE, null).parseOrder(area.GetRange(0, 1), out tr));
             Assert.Equal(mhTranslate.noarea, tr);
+
+            // an area with no district is passed over
+            area.Insert(0, new gpsAddr("서울특별시", null, "역삼동"));
+            Assert.Equal("강남구", new srMhMsg(text, alrimex.com.cli.externalDest.NONE, null).parseOrder(area, out tr).mGpsGuGun);
         }
     }
 }

@@ -36,11 +36,14 @@ public class brClientxx{
 		}
 
 	/// <summary>
-	/// The socket is non-blocking, so a synchronous Connect on it can throw before the connection
-	/// completes and then leave mSocket null.
+	/// The socket is non-blocking; the synchronous connect makes it blocking only while it connects.
+	/// A new connection clears the stop flag a previous close set.
 	/// </summary>
 	private bool init(){
 		try{
+			lock(mStopLock){
+				mStop=false;
+				}
 			mSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
 			mSocket.Blocking=false;
 			return true;
@@ -63,10 +66,13 @@ public class brClientxx{
 	public bool connect(String host, int port){
 		init();
 		try{
+			mSocket.Blocking=true;
 			mSocket.Connect(host,port);
+			mSocket.Blocking=false;
 			return true;
 		}catch(Exception e){
 			Debug.WriteLine(e.ToString());
+			if(mSocket!=null) mSocket.Close();
 			mSocket=null;
 			}
 		return false;
@@ -99,6 +105,7 @@ public class brClientxx{
 		lock(mStopLock){
 			mStop=true;
 			}
+		if(mSocket!=null) mSocket.Close();
 		}
 
 	/// <summary>
@@ -114,6 +121,7 @@ public class brClientxx{
 				suc = true;
 				}
 		}catch(Exception e){
+			s.Close();
 			mSocket=null;
 			suc = false;
 			Debug.WriteLine ("connect fail. " + e.ToString ());
@@ -137,7 +145,8 @@ public class brClientxx{
 
 	/// <summary>
 	/// Polls the single socket with Select and reads only when data is ready; errors from Select or
-	/// recv are logged and the loop keeps running until close sets mStop.
+	/// recv are logged and the loop keeps running until close sets mStop (recv calls close when the
+	/// server closes the connection) or a new connect replaces the socket.
 	/// </summary>
 	public void run(){
 		ArrayList list = new ArrayList();
@@ -159,7 +168,7 @@ public class brClientxx{
 					}
 				}
 			lock(mStopLock){
-				if(mStop) break;
+				if(mStop || list[0]!=mSocket) break;
 				}
 			}
 		}
@@ -223,6 +232,8 @@ public class brClientxx{
 						}
 				}while(mBuff.parse());
 				}
+		}else{
+			close();
 			}
 		}
 

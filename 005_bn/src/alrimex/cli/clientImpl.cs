@@ -57,6 +57,8 @@ namespace alrimex.cli {
 						return true;
 					}
 				}
+				selfClose();
+				onException(cliFailType.dnsFail, null);
 			}
 			catch(Exception e) {
 				mErr = e;
@@ -70,10 +72,10 @@ namespace alrimex.cli {
 		}
 
 		private void selfClose() {
-			if (mSocket != null) {
+			Socket s = Interlocked.Exchange(ref mSocket, null);
+			if (s != null) {
 				Trace.WriteLine("Close socket(self)");
-				mSocket.Close();
-				mSocket = null;
+				s.Close();
 			}
 			mIsConnect = false;
 		}

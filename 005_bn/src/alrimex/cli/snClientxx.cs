@@ -33,6 +33,9 @@ public class snClientxx{
 
 	private bool init(){
 		try{
+			lock(mLock){
+				mStop=false;
+				}
 			mSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
 			mSocket.Blocking=false;
 			return true;
@@ -54,10 +57,13 @@ public class snClientxx{
 	public bool connect(String host, int port){
 		init();
 		try{
+			mSocket.Blocking=true;
 			mSocket.Connect(host,port);
+			mSocket.Blocking=false;
 			return true;
 		}catch(Exception e){
 			Debug.WriteLine(e.ToString());
+			if(mSocket!=null) mSocket.Close();
 			mSocket=null;
 			}
 		return false;
@@ -86,6 +92,7 @@ public class snClientxx{
 		lock(mLock){
 			mStop=true;
 			}
+		if(mSocket!=null) mSocket.Close();
 		}
 
 	public void connCallback(IAsyncResult ar){
@@ -97,6 +104,7 @@ public class snClientxx{
 				suc = true;
 				}
 		}catch(Exception e){
+			s.Close();
 			mSocket=null;
 			suc = false;
 			Debug.WriteLine ("connect fail. " + e.ToString ());
@@ -192,6 +200,8 @@ public class snClientxx{
 						}
 					}while(mBuff.parse());
 				}
+		}else{
+			close();
 			}
 		}
 

@@ -144,7 +144,7 @@ namespace alrimex.util {
 								// first free path. For example, a.txt gives a(1).txt if that file
 								// does not exist yet. The original path itself is never returned,
 								// and the check and the later create are not atomic.
-								newPath = dir+@"\"+name+"("+(i+1)+")"+ext;
+								newPath = Path.Combine(dir, name+"("+(i+1)+")"+ext);
 								FileInfo file = new FileInfo(newPath);
 								if ( ! file.Exists  ) break;
 								++i;

@@ -88,9 +88,8 @@ namespace bn.srv {
         XmlSerializer xs = new XmlSerializer(type);
         MemoryStream os = new MemoryStream();
         xs.Serialize(os,this);
-        // GetBuffer returns the whole internal buffer, including unused capacity, so the string
-        // can end with NUL characters; ToArray returns only the written bytes.
-        String buff = System.Text.Encoding.UTF8.GetString(os.GetBuffer());
+        // ToArray returns only the written bytes, not the buffer's unused capacity.
+        String buff = System.Text.Encoding.UTF8.GetString(os.ToArray());
         return buff;
       } catch (Exception ex) {
         Debug.WriteLine(ex.ToString());

@@ -420,12 +420,12 @@ namespace bn.srv
         }
 
         /// <summary>
-        /// Returns the items in order and null once they run out. It throws if mAgent is null,
-        /// which happens when nothing was added or the parsed XML had no agent elements.
+        /// Returns the items in order and null once they run out, also when nothing was added or
+        /// the parsed XML had no agent elements.
         /// </summary>
         public alrimex.com.agentInf next()
         {
-            if (mAgent.Count > mAddrIdx)
+            if (mAgent != null && mAgent.Count > mAddrIdx)
             {
                 return mAgent[mAddrIdx++];
             }

@@ -209,7 +209,7 @@ namespace sn.srv
 
                     //지번 주소에서 구역, 상호명을 부가해서 cs에 던져줄수도 있지만
                     //들어오는 데이타를 신뢰할수 없기때문에 여기서 체크후 cs에 넘길때  겸색을 하도록요.
-                    if (dvrAddr.StartsWith(gugun))
+                    if (gugun != null && dvrAddr.StartsWith(gugun))
                     {
                         string gugunStr = dvrAddr.Substring(gugun.Length);
                         gugunStr = gugunStr.TrimStart();
