@@ -141,6 +141,11 @@ namespace stm.tests
                 StmHarness.wait(() => ord(h, 1).PRICE == 12000);
                 Assert.Equal("콜을 수정하시겠습니까 ?", asked);
                 Assert.Equal(new object[] { "30분", "역삼동 823-1", 0 }, new object[] { ord(h, 1).CNT, ord(h, 1).TO, ord(h, 1).ADDRSEQ });
+                // a store that forbids cook-time edits keeps the time boxes locked in an edit
+                h.exec("cfg st1 calledit_item to,price");
+                StmHarness.wait(() => !Global.StoreCfg.EditItem.Cooktime);
+                show(h, 1);
+                Assert.False(c<CheckBox>(b, "chkTime1").Enabled || c<CheckBox>(b, "chkTime6").Enabled);
                 // cancel from the bar
                 show(h, 1);
                 Assert.True(c<Button>(b, "btnCancel").Visible);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using alrimex.cli;
@@ -192,6 +193,13 @@ namespace stm.tests
                 h.exec("stateinfo delay 15");
                 StmHarness.wait(() => h.row(-1) != null);
                 Assert.Equal("기사도착 15분", h.cell(-1, c => c.TO));
+                // a state row put above the orders, and its removal, keep the messages beside their orders
+                f.doHandle(new srStateInfo { mState = new List<ofcStateItem> { new ofcStateItem("2099-01-01 00:00:00", 10, officeState.delay) } });
+                Assert.Equal(0, h.row(-1).Index);
+                Assert.Equal("문앞입니다", h.msg(2));
+                f.doHandle(new srStateInfo { mState = new List<ofcStateItem>() });
+                Assert.Null(h.row(-1));
+                Assert.Equal("문앞입니다", h.msg(2));
 
                 // srOfficeState: Global.Office, then the entry bar's label
                 h.exec("office overflow 20");
@@ -228,12 +236,22 @@ namespace stm.tests
                 StmHarness.call(f, "cmiGsPpay_Click", null, EventArgs.Empty);
                 StmHarness.wait(() => h.cell(2, c => c.PAYSTATE) == "결재요청");
 
-                // a waiting call (SEQ 0) is only in this list and is removed here
+                // a waiting call (SEQ 0) is only in this list and is removed here, from the menu or the bar,
+                // and the messages of the orders below stay beside them
+                h.exec("chat 2 곧 갑니다");
+                StmHarness.wait(() => h.msg(2) == "곧 갑니다");
                 f.doHandle(new srNew(true, new ordInf { SEQ = 0, TO = "대기 주소" }, null, 0, -1));
                 Assert.Equal("대기", h.cell(0, c => c.WAIT));
                 h.select(0);
                 StmHarness.call(f, "cmiCancel_Click", null, EventArgs.Empty);
                 Assert.Null(h.row(0));
+                Assert.Equal("곧 갑니다", h.msg(2));
+                f.doHandle(new srNew(true, new ordInf { SEQ = 0, TO = "대기 주소" }, null, 0, -1));
+                h.select(0);
+                StmHarness.call(f, "lOrdList_Click", null, EventArgs.Empty);
+                StmHarness.call(f.getDlInfo(), "btnCancel_Click", null, EventArgs.Empty);
+                Assert.Null(h.row(0));
+                Assert.Equal("곧 갑니다", h.msg(2));
             }
         }
 
@@ -278,6 +296,27 @@ namespace stm.tests
                 StmHarness.wait(() => h.row(1) != null);
                 Assert.Equal("개나리아파트 101동", h.cell(1, c => c.TO));
                 Assert.Equal(1, ((ordInf)h.row(1).Tag).ADDRSEQ);
+            }
+        }
+
+        [Fact]
+        public void new_order_dialog_keeps_a_picked_address_edited_in_the_text_box()
+        {
+            using (CardSales.fNewOrd d = new CardSales.fNewOrd()) {
+                d.Show();
+                srAddr a = new srAddr("가");
+                a.add(new addrInf { mSeq = 1, mAddr = "개나리아파트 101동" });
+                d.handleRequest(a);
+                ListView l = StmHarness.field<ListView>(d, "lAddrList");
+                TextBox t = StmHarness.field<TextBox>(d, "txtAddrInput");
+                l.Items[0].Selected = true;
+                StmHarness.call(d, "lAddrList_Click", null, EventArgs.Empty);
+                Assert.Equal("개나리아파트 101동", t.Text);
+                t.Text += " 2호";
+                StmHarness.call(d, "txtAddrInput_KeyUp", t, new KeyEventArgs(Keys.D2));
+                Assert.Equal("개나리아파트 101동 2호", t.Text);
+                StmHarness.call(d, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "개나리아파트 101동 2호", 0 }, new object[] { d.Destination, d.mAddrSeq });
             }
         }
     }

@@ -346,11 +346,15 @@ namespace CardSales
 		{
 			if(lAddrList.CheckedItems.Count > 0)
 			{
-				// This runs backwards for the same reason as in lAddrList_Click.
+				// Typing turns the picked address into a typed one. lAddrList_ItemChecked, which
+				// clears the text box, is held off meanwhile so the text stays. This runs backwards
+				// for the same reason as in lAddrList_Click.
+				lAddrList.ItemChecked -= lAddrList_ItemChecked;
 				for(int i = lAddrList.CheckedItems.Count - 1; i >= 0; i--)
 				{
 					lAddrList.CheckedItems[i].Checked = false;
 				}
+				lAddrList.ItemChecked += lAddrList_ItemChecked;
 			}
 		}
 

@@ -954,7 +954,7 @@ namespace stm {
                             if(li != null) {
                                 o = (OrderInfo)(li.Tag);
                                 o.CARD = ss.mState == changeState.cardOn;
-                                li.SubItems[config.Prog.mOrdCols.CNT].Text = o.CNT + (o.CARD ? "(카드)" : "");
+                                li.SubItems[config.Prog.mOrdCols.CNT].Text = o.CNT + (o.CARD ? "(카드)" : "") + (o.mOnPay ? "(선결제)" : "");
                             }
                             break;
                         }
@@ -1423,6 +1423,9 @@ namespace stm {
                             OrderInfo o = (OrderInfo)(lOrdList.Items[i].Tag);
                             if (o.SEQ < 0) {
                                 lOrdList.Items.RemoveAt(i);
+                                if (i < lCarrierMsg.Items.Count) {
+                                    lCarrierMsg.Items.RemoveAt(i);
+                                }
                             }
                         }
                     }
@@ -1431,10 +1434,9 @@ namespace stm {
                     for (int i = 0; i < Global.Office.StateInfo.Count; i++) {
                         int addpos = addStateInfo(Global.Office.StateInfo[i]);
                         if (addpos > -1) {
-                            // appendMsgRow only pads lCarrierMsg with blank rows up to addpos. It
-                            // returns null when the list is already long enough, and then nothing
-                            // is added.
-                            ListViewItem li = appendMsgRow(addpos);
+                            // A blank message row goes in at addpos beside the state row. When
+                            // lCarrierMsg is shorter, appendMsgRow pads it with blank rows up to addpos.
+                            ListViewItem li = addpos < lCarrierMsg.Items.Count ? lCarrierMsg.Items.Insert(addpos, "") : appendMsgRow(addpos);
                             if (li != null) {
                                 li.SubItems.Add("");
                             }
@@ -1596,10 +1598,14 @@ namespace stm {
             if(lOrdList.SelectedItems.Count > 0) {
                 OrderInfo o = (OrderInfo)lOrdList.SelectedItems[0].Tag;
 
-                // A waiting call only exists in this list, so it is removed locally and no request
-                // is sent.
+                // A waiting call only exists in this list, so it is removed locally, with its
+                // message row, and no request is sent.
                 if (o.SEQ == 0) {
+                    int idx = lOrdList.SelectedItems[0].Index;
                     lOrdList.Items.Remove(lOrdList.SelectedItems[0]);
+                    if (idx < lCarrierMsg.Items.Count) {
+                        lCarrierMsg.Items.RemoveAt(idx);
+                    }
                     return;
                 }
 
@@ -1948,6 +1954,9 @@ namespace stm {
                     if (ord != null && ord.SEQ == 0) {
                         if (isSameWaitingCall(o, ord)) {
                             lOrdList.Items.RemoveAt(i);
+                            if (i < lCarrierMsg.Items.Count) {
+                                lCarrierMsg.Items.RemoveAt(i);
+                            }
                         }
                     }
                 }

@@ -1532,6 +1532,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 mSelAddr = mAddrDlg.mAddr;
 				txtAddr.Text = mSelAddr.mName;
 			}
+			mAddrDlg.Dispose();
 			mAddrDlg = null;
 		}
 	}
@@ -1547,6 +1548,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 mSelAddr = mAddrDlg.mAddr;
 				txtAddr.Text = mSelAddr.mName;
 			}
+			mAddrDlg.Dispose();
 			mAddrDlg = null;
 		}
 	}
@@ -2006,6 +2008,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 mSearchAddr = mAddrDlg.mSearchAddr;
                 txtAddr.Text = mSearchAddr.mAddr;
             }
+            mAddrDlg.Dispose();
             mAddrDlg = null;
         }
     }
