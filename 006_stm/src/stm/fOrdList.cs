@@ -1422,10 +1422,7 @@ namespace stm {
                         for (int i = lOrdList.Items.Count - 1; i >= 0; i--) {
                             OrderInfo o = (OrderInfo)(lOrdList.Items[i].Tag);
                             if (o.SEQ < 0) {
-                                lOrdList.Items.RemoveAt(i);
-                                if (i < lCarrierMsg.Items.Count) {
-                                    lCarrierMsg.Items.RemoveAt(i);
-                                }
+                                removeRow(i);
                             }
                         }
                     }
@@ -1601,11 +1598,7 @@ namespace stm {
                 // A waiting call only exists in this list, so it is removed locally, with its
                 // message row, and no request is sent.
                 if (o.SEQ == 0) {
-                    int idx = lOrdList.SelectedItems[0].Index;
-                    lOrdList.Items.Remove(lOrdList.SelectedItems[0]);
-                    if (idx < lCarrierMsg.Items.Count) {
-                        lCarrierMsg.Items.RemoveAt(idx);
-                    }
+                    removeRow(lOrdList.SelectedItems[0].Index);
                     return;
                 }
 
@@ -1782,6 +1775,16 @@ namespace stm {
         }
 
         /// <summary>
+        /// Removes order row rowidx and the message row beside it, if there is one.
+        /// </summary>
+        private void removeRow(int rowidx) {
+            lOrdList.Items.RemoveAt(rowidx);
+            if (rowidx < lCarrierMsg.Items.Count) {
+                lCarrierMsg.Items.RemoveAt(rowidx);
+            }
+        }
+
+        /// <summary>
         /// Rebuilds the message column from each order's latest driver message. This is needed
         /// after a row was inserted at the top, which shifts every order row down by one. Rows
         /// below the last message get no message row at all.
@@ -1953,10 +1956,7 @@ namespace stm {
                     OrderInfo ord = (OrderInfo)li.Tag;
                     if (ord != null && ord.SEQ == 0) {
                         if (isSameWaitingCall(o, ord)) {
-                            lOrdList.Items.RemoveAt(i);
-                            if (i < lCarrierMsg.Items.Count) {
-                                lCarrierMsg.Items.RemoveAt(i);
-                            }
+                            removeRow(i);
                         }
                     }
                 }
