@@ -173,7 +173,7 @@ namespace lorvelor.util.extinet {
 		/// Appends nvc as a query string. A key with several values or none is skipped, and the URL
 		/// always ends with a trailing "&amp;" when nvc is not empty. Returns null on any failure.
 		/// </summary>
-		public string get(string url,string contentType,NameValueCollection nvc,httpEncoding econding)
+		public string get(string url,string contentType,NameValueCollection nvc,httpEncoding encoding)
 		{
 			try{
 				if (nvc != null)
@@ -186,7 +186,7 @@ namespace lorvelor.util.extinet {
 							string[] sArray = nvc.GetValues(nvc.Keys[i]);
 							if (sArray != null && sArray.Length == 1)
 							{
-								url = url + nvc.Keys[i] + "=" + encode(sArray[0], econding) + "&";
+								url = url + nvc.Keys[i] + "=" + encode(sArray[0], encoding) + "&";
 							}
 						}
 					}
@@ -241,8 +241,7 @@ namespace lorvelor.util.extinet {
 			else if(encoding==httpEncoding.urlencode)
 			{
 				byte[] bt = mEncoding.GetBytes(v);
-				string base64=System.Web.HttpUtility.UrlEncode(bt);
-				return(base64);
+				return(System.Web.HttpUtility.UrlEncode(bt));
 			}
 			}catch(Exception e)
 			{
