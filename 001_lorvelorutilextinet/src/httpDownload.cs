@@ -38,31 +38,31 @@ namespace lorvelor.util.extinet {
 		    mWorkId = 0;
 		}
 
-		public httpDownload(int workId,string url,string path,onDownloadStatus onSatus)
+		public httpDownload(int workId,string url,string path,onDownloadStatus onStatus)
 		{
 			mUrl = new string[]{url};
 			mPath = path;
-			mOnStatus = onSatus;
+			mOnStatus = onStatus;
 			mStop = false;
             mWorkId = workId;
 		}
-		public httpDownload(int workId,string[] url, string downloadDir, onDownloadStatus onSatus)
+		public httpDownload(int workId,string[] url, string downloadDir, onDownloadStatus onStatus)
 		{
 			mUrl = url;
 			mDownloadDir = downloadDir;
-			mOnStatus = onSatus;
+			mOnStatus = onStatus;
 			mStop=false;
             mWorkId = workId;
         }
 
-		public httpDownload(int workId,string[] url, string downloadDir, onDownloadStatus onSatus,httDownEncType exc)
+		public httpDownload(int workId,string[] url, string downloadDir, onDownloadStatus onStatus,httDownEncType encType)
 		{
 			mUrl = url;
 			mDownloadDir = downloadDir;
-			mOnStatus = onSatus;
+			mOnStatus = onStatus;
 			mStop = false;
             mWorkId = workId;
-            mEncType = exc;
+            mEncType = encType;
         }
 
 		/// <summary>
