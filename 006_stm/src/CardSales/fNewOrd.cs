@@ -54,7 +54,7 @@ namespace CardSales
 			switch(data.dataType)
 			{
 				// Only data type 6 carries an address list; every other type is ignored.
-				case 6:
+				case snType.ADDR:
 					srAddr = (sn.srv.srAddr)data;
 
 					// Each new answer replaces the list, and an empty answer leaves it empty.

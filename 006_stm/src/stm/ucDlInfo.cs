@@ -2026,12 +2026,12 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
             switch (data.dataType) {
                 // Data types 6 and 10 go to the address dialog only while one is open. Otherwise
                 // they are dropped.
-                case 6:
-                case 10:
+                case snType.ADDR:
+                case snType.SELADDR:
                     if (mAddrDlg != null)
                         mAddrDlg.handleRequest(data);
                     break;
-                case 25:
+                case srCfg.TYPE:
                     srCfg cfg = (srCfg)data;
                     if (cfg.Items != null) {
                         foreach (cfgItem item in cfg.Items) {

@@ -96,14 +96,14 @@ public class ucGpsReg : UserControl {
 
     public void handleRequest(srData data) {
         switch (data.dataType) {
-            case 2:
+            case srNew.TYPE:
                 // The server took the order this panel sent: start the next one.
                 if (mSent && ((srNew)data).Result) {
                     mSent = false;
                     prepareRegNewOrd();
                 }
                 break;
-            case 24: {
+            case snType.STOREAREA: {
                 srStoreArea sa = (srStoreArea)data;
                 mAreas = sa.mItems != null ? sa.mItems : new List<gpsAddr>();
                 mPays = sa.mPays != null ? sa.mPays : new List<distPay>();
@@ -115,7 +115,7 @@ public class ucGpsReg : UserControl {
                 fill(cbDong, delegate(gpsAddr a) { return a.mDong; });
                 break;
             }
-            case 25: {
+            case srCfg.TYPE: {
                 srCfg cfg = (srCfg)data;
                 if (cfg.Items != null) {
                     foreach (cfgItem item in cfg.Items) {
@@ -136,10 +136,10 @@ public class ucGpsReg : UserControl {
                 applyAfterGsArrive(true, false);
                 break;
             }
-            case 36:
+            case snType.OVERAREA:
                 mOverAreas = ((srOverArea)data).hasItem() ? ((srOverArea)data).mList : new List<overArea>();
                 break;
-            case 39: {
+            case snType.OVERAREA2: {
                 srOverArea2 oa = (srOverArea2)data;
                 mOverAreas2 = new List<overArea>();
                 if (oa.hasItem()) {
