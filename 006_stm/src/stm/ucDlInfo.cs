@@ -1802,7 +1802,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 break;
             case officeState.delay:
                 this.lbOfficeState.Text = "지연 " + Global.Office.Name;
-                // Reassign the colours only when they change, so repeated updates in the BAD state
+                // Reassign the colours only when they change, so repeated updates in the delay state
                 // do not repaint.
                 if (this.lbOfficeState.BackColor != SystemColors.Highlight) {
                     this.lbOfficeState.BackColor = SystemColors.Highlight;
@@ -1818,7 +1818,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
     }
 
     /// <summary>
-    /// Each call swaps red and white, so the VERY_BAD label flashes once per call. It does nothing
+    /// Each call swaps red and white, so the overflow label flashes once per call. It does nothing
     /// in other states.
     /// </summary>
     public void refreshOfficeState() {
@@ -2102,7 +2102,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
     #region GS 출발 후 변경된 체크처리
     /// <summary>
     /// With AfterGsArriv on and an office delay, disable every cook-time choice shorter than the
-    /// delay. For example, a delay of 12 disables hurry, 5분 and 10分; 15분 and above follow the edit
+    /// delay. For example, a delay of 12 disables hurry, 5분 and 10분; 15분 and above follow the edit
     /// permission. initCheck clears all time checks first.
     /// </summary>
     public void applyAfterGsArrive(bool initCheck, bool editMode) {
