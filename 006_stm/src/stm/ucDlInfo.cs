@@ -1403,7 +1403,6 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
             string guest = txtGuestTel.Text;
             // A blank contact is sent as null, not as an empty string.
             guest = (guest != null && guest.Trim().Length > 0) ? guest.Trim() : null;
-            string card = chkCard.Checked ? "Y" : "N";           
             string cntStr = getRegCnt();
             int addrSeq = 0;
             // The address dialogs null one of these two whenever they set the other, so at most
@@ -1421,7 +1420,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                     b2bCo = mSelOrd.mB2B;
                 }
                 //신규 주문
-                snNew s = new snNew(addrSeq, totaladdr, cntStr, guest, card == "Y", txtComment.Text, chkPack.Checked,
+                snNew s = new snNew(addrSeq, totaladdr, cntStr, guest, chkCard.Checked, txtComment.Text, chkPack.Checked,
                     price, chkPPay.Checked, null, null, null, null, null, null, 0, 0, 0, 0, chkOnPay.Checked, b2bCo);
 
                 s.mSellNo = mRegSell;
@@ -1697,7 +1696,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
             this.chkCash.Checked = !o.CARD;
             // This matches the "(즉)" prefix that getRegCnt writes. chkHurry is not in mChkTimes,
             // so checkTime below does not clear it.
-            chkHurry.Checked = o.CNT != null && o.CNT.IndexOf("즉") > -1 ? true : false;
+            chkHurry.Checked = o.CNT != null && o.CNT.IndexOf("즉") > -1;
 
             //각 체크들 초기화
             checkCnt(o);
@@ -2054,8 +2053,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                                         };
                                         string[] strs = item.Val.Split(',');
                                         for (int i = 0; i < strs.Length; i++) {
-                                            string tstr = strs[i];
-                                            int t = futil.STR.toInt(tstr);                                            
+                                            int t = futil.STR.toInt(strs[i]);
                                             foreach (chkinfo chk in chks) {                                                
                                                 if (chk.mTime == t) {                                                    
                                                     chk.mChk.Enabled = false;
@@ -2195,8 +2193,7 @@ public class ucDlInfo : System.Windows.Forms.UserControl {
                 // the store allows it. The form is not cleared here.
                 if ((callHelper.isOrder(mSelOrd) && mSelOrd.ASSEQ <= 0) || (mSelOrd.ASSEQ > 0 && Global.StoreCfg.CancelAssign)) {
                     snCancelOrder cancel = new snCancelOrder(mSelOrd.SEQ);
-                    string msg = "" + cancel;
-                    Global.Client.writeUTF8(msg);                
+                    Global.Client.writeUTF8("" + cancel);
                 }
             }            
         }
