@@ -163,7 +163,7 @@ namespace stm {
                 if (mOrdList != null) mOrdList.updateOfficeState();
                 return;
             }
-            if (mNewOrd != null && data.dataType == 6) {
+            if (mNewOrd != null && data.dataType == snType.ADDR) {
                 mNewOrd.doHandle(data);
             }
             if (mOrdList != null) {

@@ -1059,8 +1059,8 @@ namespace stm {
                 } // end case srOrdState.TYPE
                 #endregion
 
-                case 6:
-                case 10: {
+                case snType.ADDR:
+                case snType.SELADDR: {
                     ucDlInfoBar.handleRequest(data);
                     ucGpsReg.doHandle(data);
                     break;
@@ -1216,9 +1216,9 @@ namespace stm {
                 }
                 #endregion
 
-                case 24:
-                case 36:
-                case 39: {
+                case snType.STOREAREA:
+                case snType.OVERAREA:
+                case snType.OVERAREA2: {
                     ucGpsReg.doHandle(data);
                     break;
                 }

@@ -57,12 +57,12 @@ public class fSelAddress3 : Form {
 
     public void handleRequest(srData data) {
         lAddr.Items.Clear();
-        if (data.dataType == 6) {
+        if (data.dataType == snType.ADDR) {
             addrInf a;
             while ((a = ((srAddr)data).next()) != null) {
                 lAddr.Items.Add(a.mAddr).Tag = a;
             }
-        } else if (data.dataType == 10) {
+        } else if (data.dataType == snType.SELADDR) {
             foreach (storeAddr a in ((srSelAddr)data).mAddr) {
                 lAddr.Items.Add(a.mName).Tag = a;
             }
