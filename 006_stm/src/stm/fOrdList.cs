@@ -1006,7 +1006,7 @@ namespace stm {
                         #endregion
                     }
 
-                    // Sounds are chosen separately from the row update. Cancel and backwardDone
+                    // Sounds are chosen separately from the row update. Cancel and cancelDone
                     // have already played theirs in the switch above, so they stay silent here.
                     switch (ss.mState) {
                         case changeState.cancelOrder:
@@ -1952,7 +1952,7 @@ namespace stm {
         public void removeWaitingCall(OrderInfo o) {
             if (lOrdList.Items.Count > 0) {
                 for (int i = lOrdList.Items.Count - 1; i >= 0; i--) {
-                    ListViewItem li = (ListViewItem)lOrdList.Items[i];
+                    ListViewItem li = lOrdList.Items[i];
                     OrderInfo ord = (OrderInfo)li.Tag;
                     if (ord != null && ord.SEQ == 0) {
                         if (isSameWaitingCall(o, ord)) {
