@@ -61,22 +61,22 @@ namespace stm {
             try {
                 // Swaps the extension for "2.dat", e.g. ".../pkg.zip" becomes ".../pkg2.dat". A
                 // URL with no dot makes Substring throw, which is caught.
-                string urll = NewPackageUrl.Substring(0, NewPackageUrl.LastIndexOf(".")) + "2.dat";
+                string indexUrl = NewPackageUrl.Substring(0, NewPackageUrl.LastIndexOf(".")) + "2.dat";
 
                 string tempPath = Path.GetTempPath();
 
-                string dataUrl = tempPath + "\\" + urll.Substring(urll.LastIndexOf("/") + 1);
+                string indexPath = tempPath + "\\" + indexUrl.Substring(indexUrl.LastIndexOf("/") + 1);
 
-                FileInfo localInfo = new FileInfo(dataUrl);
+                FileInfo localInfo = new FileInfo(indexPath);
                 // A stale copy is removed so that Exists below reflects only this download.
                 if (localInfo.Exists) {
                     localInfo.Delete();
                 }
 
-                httpDownload hd = new httpDownload(0, new string[] { urll }, tempPath, null);
+                httpDownload hd = new httpDownload(0, new string[] { indexUrl }, tempPath, null);
                 hd.startByNoThread();
 
-                Trace.WriteLine("Check update info download. " + dataUrl);
+                Trace.WriteLine("Check update info download. " + indexPath);
 
                 // FileInfo caches its state, so Refresh is needed to see the downloaded file.
                 localInfo.Refresh();
@@ -92,11 +92,11 @@ namespace stm {
                     using (XmlReader reader = XmlReader.Create(fs, settings)) {
                         updateIndex update = (updateIndex)xs.Deserialize(reader);
                         if (update != null) {
-                            string pt = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+                            string exeDir = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
 
                             Trace.WriteLine("Check update state");
 
-                            return update.needUpdate(pt);
+                            return update.needUpdate(exeDir);
                         }
                     }
                 }
