@@ -23,24 +23,24 @@ namespace stm.Web
         /// </summary>
         private void InitializeComponent()
         {
-            this.webBrswer = new System.Windows.Forms.WebBrowser();
+            this.webBrowser = new System.Windows.Forms.WebBrowser();
             this.SuspendLayout();
             // 
-            // webBrswer
+            // webBrowser
             // 
-            this.webBrswer.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.webBrswer.Location = new System.Drawing.Point(0, 0);
-            this.webBrswer.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrswer.Name = "webBrswer";
-            this.webBrswer.Size = new System.Drawing.Size(576, 428);
-            this.webBrswer.TabIndex = 0;
+            this.webBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.webBrowser.Location = new System.Drawing.Point(0, 0);
+            this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webBrowser.Name = "webBrowser";
+            this.webBrowser.Size = new System.Drawing.Size(576, 428);
+            this.webBrowser.TabIndex = 0;
             // 
             // fWeb
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(576, 428);
-            this.Controls.Add(this.webBrswer);
+            this.Controls.Add(this.webBrowser);
             this.Name = "fWeb";
             this.Text = "fWeb";
             this.Load += new System.EventHandler(this.fWeb_Load);
@@ -49,6 +49,6 @@ namespace stm.Web
 
         #endregion
 
-        private System.Windows.Forms.WebBrowser webBrswer;
+        private System.Windows.Forms.WebBrowser webBrowser;
     }
 }

@@ -23,7 +23,7 @@ namespace stm.Web
         {
             DesignHelper.loadHeaderDesign(this, Text);
             // mUrl must be an absolute URL here, because new Uri throws on null or relative text.
-            webBrswer.Url = new Uri(mUrl);
+            webBrowser.Url = new Uri(mUrl);
         }
     }
 }
