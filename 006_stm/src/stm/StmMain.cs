@@ -85,7 +85,7 @@ namespace stm {
         /// <summary>
         /// Clears the highlight a child's menu button gets when news arrives while it is behind.
         /// </summary>
-        public void clearTbnHight(formType t) {
+        public void clearTbnHighlight(formType t) {
             mTbn[t].ResetBackColor();
         }
 

@@ -29,7 +29,7 @@ namespace stm
 		}
 
 		private void fAuthList_Activated(object sender, EventArgs e) {
-			StmMain.INST.clearTbnHight(formType.authList);
+			StmMain.INST.clearTbnHighlight(formType.authList);
 		}
 		private void fAuthList_Shown(object sender, EventArgs e) {
 			request();

@@ -1639,7 +1639,7 @@ namespace stm {
         }
 
         private void fOrdList_Activated(object sender, EventArgs e) {
-            StmMain.INST.clearTbnHight(formType.ordList);
+            StmMain.INST.clearTbnHighlight(formType.ordList);
         }
 
         /// <summary>
