@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using alrimex.com;
 using sn.srv;
-using OrderInfo = alrimex.com.ordInf;
 
 namespace stm.Data {
     public enum uiMode {
@@ -39,16 +38,5 @@ namespace stm.Data {
     public static class editConstant {
         public const int editDlpay = editItemDef.DLPAY;
         public const int editPrice = editItemDef.PRICE;
-    }
-}
-
-namespace stm {
-    public static class callHelper {
-        /// <summary>
-        /// An order or a waiting call (SEQ 0), not an office-state row (SEQ -1).
-        /// </summary>
-        public static bool isOrder(OrderInfo o) {
-            return o != null && o.SEQ >= 0;
-        }
     }
 }
