@@ -259,14 +259,14 @@ namespace gps.bradelin
                     requestStream.Close();
                 }
                 HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-                Stream responseStreamx = resp.GetResponseStream();
+                Stream responseStream = resp.GetResponseStream();
                 // Unlike the GET path, no encoding is given, so StreamReader detects it or
                 // defaults to UTF-8.
-                StreamReader reader = new StreamReader(responseStreamx);
+                StreamReader reader = new StreamReader(responseStream);
 
                 string content = reader.ReadToEnd();
                 reader.Close();
-                responseStreamx.Close();
+                responseStream.Close();
                 return content;
             }
             catch (Exception e)
