@@ -24,11 +24,10 @@ namespace gps.google
             try
             {
                 XmlSerializer mySerializer = new XmlSerializer(typeof(GeocodeResponse));
-                StringReader myFileStream = new StringReader(data);
+                StringReader reader = new StringReader(data);
 
                 // Call the Deserialize method and cast to the object type.
-                GeocodeResponse myResult = (GeocodeResponse)mySerializer.Deserialize(myFileStream);
-                return myResult;
+                return (GeocodeResponse)mySerializer.Deserialize(reader);
             }
             catch (Exception e)
             {
