@@ -31,8 +31,7 @@ namespace lorvelor.local.db
                     {
                         if (it.CpuArchiteture.Equals(arch))
                         {
-                            string r = ((local) ? dirname + "\\" : "") + it.Path + "\\" + it.Name;
-                            return r;
+                            return ((local) ? dirname + "\\" : "") + it.Path + "\\" + it.Name;
                         }
                     }
                 }

@@ -125,8 +125,7 @@ namespace lorvelor.local.db
                 {
                     StringReader sr = new StringReader(s);
                     XmlSerializer xs = new XmlSerializer(typeof(SQLiteConfiguration));
-                    SQLiteConfiguration ret = (SQLiteConfiguration)xs.Deserialize(sr);
-                    return ret;
+                    return (SQLiteConfiguration)xs.Deserialize(sr);
                 }
             }
             catch (Exception ex)

@@ -38,8 +38,7 @@ namespace lorvelor.local.db
                     {
                         StringReader sr = new StringReader(s);
                         XmlSerializer xs = new XmlSerializer(typeof(DriverInfo));
-                        DriverInfo ret = (DriverInfo)xs.Deserialize(sr);
-                        return ret;
+                        return (DriverInfo)xs.Deserialize(sr);
                     }
                 }
             }
