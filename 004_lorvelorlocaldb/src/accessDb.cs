@@ -82,9 +82,7 @@ namespace lorvelor.local.db
 				cmd.CommandText = q;
 
 				// True only when at least one row was affected.
-				bool lret = (cmd.ExecuteNonQuery () > 0);
-
-				return lret;
+				return (cmd.ExecuteNonQuery () > 0);
 			}
 			return false;
 		}

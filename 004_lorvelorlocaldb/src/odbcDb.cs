@@ -90,8 +90,7 @@ namespace lorvelor.local.db
                 c.CommandText = q;
                 // DDL and deletes on empty tables affect 0 rows, so false here does not mean
                 // failure.
-                bool b = c.ExecuteNonQuery() > 0;
-                return b;
+                return c.ExecuteNonQuery() > 0;
             }
             return false;
         }
