@@ -43,10 +43,9 @@ namespace lorvelor.local.db
         public string GetString(int i){
             if (mthGetString != null)
             {
-                Object o = mthGetString.Invoke(mReaderInst, new Object[] { i });
                 // Reflection wraps provider errors, such as a NULL column, in
                 // TargetInvocationException.
-                return (string)o;
+                return (string)mthGetString.Invoke(mReaderInst, new Object[] { i });
             }
             return null;
         }
@@ -62,8 +61,7 @@ namespace lorvelor.local.db
         public int GetInt32(int i){
             if (mthGetInt32 != null)
             {
-                Object o = mthGetInt32.Invoke(mReaderInst, new Object[] { i });
-                return (int)o;
+                return (int)mthGetInt32.Invoke(mReaderInst, new Object[] { i });
             }
             return 0;
         }
@@ -80,8 +78,7 @@ namespace lorvelor.local.db
         public short GetInt16(int i){
             if (mthGetInt16 != null)
             {
-                Object o = mthGetInt16.Invoke(mReaderInst, new Object[] { i });
-                return (short)o;
+                return (short)mthGetInt16.Invoke(mReaderInst, new Object[] { i });
             }
             return 0;
         }
@@ -100,8 +97,7 @@ namespace lorvelor.local.db
         {
             if (mthGetInt64 != null)
             {
-                Object o = mthGetInt64.Invoke(mReaderInst, new Object[] { i });
-                return (long)o;
+                return (long)mthGetInt64.Invoke(mReaderInst, new Object[] { i });
             }
             return 0;
         }
@@ -117,7 +113,7 @@ namespace lorvelor.local.db
         }
 
         public Boolean Read(){
-            return mthRead != null ? (Boolean)mthRead.Invoke(mReaderInst, (Object[])null) : false;
+            return mthRead != null ? (Boolean)mthRead.Invoke(mReaderInst, null) : false;
         }
 
         /// <summary>
@@ -142,7 +138,7 @@ namespace lorvelor.local.db
         public void Close(){
             if (mthClose != null)
             {
-                mthClose.Invoke(mReaderInst, (Object[])null);
+                mthClose.Invoke(mReaderInst, null);
             }
         }
     }
