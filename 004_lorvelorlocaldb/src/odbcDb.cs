@@ -142,14 +142,13 @@ namespace lorvelor.local.db
         /// ignoring case.
         /// </summary>
         public bool checkDriver(){
-            bool executed = false;
+            bool found = false;
             DriverInfo di = DriverInfo.from(mDrivInfoPath);
             if (di != null)
             {
                 if (di.AccessDrivers != null && di.AccessDrivers.Count > 0)
                 {
                     OleDbDataReader rdr = OleDbEnumerator.GetRootEnumerator();
-                    List<string> ls = new List<string>();
                     while (rdr.Read())
                     {
                         int displayNameLocation = -1;
@@ -171,11 +170,11 @@ namespace lorvelor.local.db
                                 string s = (string)rdr.GetValue(displayNameLocation);
                                 if (s != null)
                                 {
-                                    foreach (string i in di.AccessDrivers)
+                                    foreach (string drv in di.AccessDrivers)
                                     {
-                                        if (s.Equals(i, StringComparison.CurrentCultureIgnoreCase))
+                                        if (s.Equals(drv, StringComparison.CurrentCultureIgnoreCase))
                                         {
-                                            executed = true;
+                                            found = true;
                                         }
                                     }
                                 }
@@ -185,7 +184,7 @@ namespace lorvelor.local.db
                     rdr.Close();
                 }
             }
-            return executed;
+            return found;
         }
     }
 }
