@@ -52,7 +52,7 @@ namespace lorvelor.local.db
 
 		public bool isUsable ()
 		{
-			return (mConn != null && mConn != null);
+			return (mConn != null);
 		}
 
 		public bool tableExists (string table)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
 using System.IO;
@@ -58,7 +57,7 @@ namespace lorvelor.local.db
         }
 
         public bool isUsable(){
-            return mConn != null && mConn != null;
+            return mConn != null;
         }
 
         public bool tableExists(string table){
