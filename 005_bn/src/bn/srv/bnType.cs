@@ -113,8 +113,5 @@ namespace bn.srv {
 		/// New message types should take the next free number after 1099.
 		/// </summary>
 		public const int ESTM3 = 1099;
-		// Older spellings of the codes above (nn_TALDAVEL_bnData.cs, where brType names this class).
-		public const int ORD_LIST = ORDLIST, ORD_STATE = ORDSTATE, STORE_REG = STOREREG, GS_REG = GSREG, LIST_NOTICE = NOTICE, ZIP_SEARCH2 = ZIPSEARCH2,
-			RUN_OVERARE = OVERAREA, ORDLIST_FOR_ESTM = ESTMORDLIST, STORE_AREA = STOREAREA, STORE_AREA_DEL = STOREADDRDEL, CHKLIVE = ALIVE;
 	}
 }

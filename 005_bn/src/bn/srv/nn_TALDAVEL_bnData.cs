@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using alrimex.com;
 using alrimex.util;
 using sn.srv;
-using brType = bn.srv.bnType;
 
 namespace bn.srv
 {
@@ -94,7 +93,7 @@ namespace bn.srv
 		/// </summary>
 		public brOrdState(bool suc, int order, int assign, changeState state, bool onOff, string time, string msg)
 		{
-			dataType = brType.ORD_STATE;
+			dataType = bnType.ORDSTATE;
 			mResult = suc;
 			mOrder = order;
 			mAssign = assign;
@@ -106,7 +105,7 @@ namespace bn.srv
 
 		public brOrdState()
 		{
-			dataType = brType.ORD_STATE;
+			dataType = bnType.ORDSTATE;
 		}
 	}
 
@@ -120,7 +119,7 @@ namespace bn.srv
 
 		public brStoreReg(bool suc, string regNo, string msg, bool modify)
 		{
-			dataType = brType.STORE_REG;
+			dataType = bnType.STOREREG;
 			mResult = suc;
 			mRegNo = regNo;
 			mMsg = msg;
@@ -129,7 +128,7 @@ namespace bn.srv
 
 		public brStoreReg()
 		{
-			dataType = brType.STORE_REG;
+			dataType = bnType.STOREREG;
 		}
 	}
 
@@ -145,7 +144,7 @@ namespace bn.srv
 
 		public brGsReg(bool suc, string regNo, string msg, string tryId, string name, bool modify)
 		{
-			dataType = brType.GS_REG;
+			dataType = bnType.GSREG;
 			mResult = suc;
 			mId = tryId;
 			mName = name;
@@ -156,7 +155,7 @@ namespace bn.srv
 
 		public brGsReg()
 		{
-			dataType = brType.GS_REG;
+			dataType = bnType.GSREG;
 		}
 	}
 
@@ -174,12 +173,12 @@ namespace bn.srv
 
 		public brEstmOrdlist() 
 		{
-			dataType = brType.ORDLIST_FOR_ESTM;
+			dataType = bnType.ESTMORDLIST;
 		}
 
 		public brEstmOrdlist(string type, int gs)
 		{
-			dataType = brType.ORDLIST_FOR_ESTM;
+			dataType = bnType.ESTMORDLIST;
 			mType = type;
 			mGs = gs;
 			// Only one of mGs and mStore is meaningful; the other is reset to null or 0 according
@@ -189,7 +188,7 @@ namespace bn.srv
 
 		public brEstmOrdlist(string type, string store)
 		{
-			dataType = brType.ORDLIST_FOR_ESTM;
+			dataType = bnType.ESTMORDLIST;
 			mType = type;
 			mStore = store;
 			mGs = 0;
@@ -214,8 +213,8 @@ namespace bn.srv
 	{
 		public string						mKwd;
 
-		public bnZipSearch2() { dataType = bnType.ZIP_SEARCH2; }
-		public bnZipSearch2(string keyword) { dataType = bnType.ZIP_SEARCH2; mKwd = keyword; }
+		public bnZipSearch2() { dataType = bnType.ZIPSEARCH2; }
+		public bnZipSearch2(string keyword) { dataType = bnType.ZIPSEARCH2; mKwd = keyword; }
 	}
 
 	//--- 주문리스트
@@ -226,7 +225,7 @@ namespace bn.srv
 		public int							mPage = 1;
 		public searchInf					mSk = new searchInf();
 
-		public bnOrdList() { dataType = bnType.ORD_LIST; }
+		public bnOrdList() { dataType = bnType.ORDLIST; }
 
 		/// <summary>
 		/// mColOrd is not declared here and is assumed to be initialized by bnData before this
@@ -238,7 +237,7 @@ namespace bn.srv
 			string skCarrier, bool isPtCarrier, bool isOurCarrier, 
 			ordState skState, string col, string dir)
 		{
-			dataType = bnType.ORD_LIST;
+			dataType = bnType.ORDLIST;
 			mPage = page;
 			mCpp = cpp;
 			mSk.mSkAgent = skAgent;
@@ -274,10 +273,10 @@ namespace bn.srv
 		public bool							mUpdate = false;
 		public List<overArea>				mItems = new List<overArea>();
 
-		public bnOverArea() { dataType = bnType.RUN_OVERARE; }
+		public bnOverArea() { dataType = bnType.OVERAREA; }
 
 		public bnOverArea(bool update) { 
-			dataType = bnType.RUN_OVERARE; 
+			dataType = bnType.OVERAREA; 
 			mUpdate = update;
 		}
 
@@ -302,10 +301,10 @@ namespace bn.srv
 		public int mGs;
 		public string mStore;
 
-		public bnEstmOrdlist() { dataType = bnType.ORDLIST_FOR_ESTM; }
+		public bnEstmOrdlist() { dataType = bnType.ESTMORDLIST; }
 		public bnEstmOrdlist(string start, string end, int gs)
 		{
-			dataType = bnType.ORDLIST_FOR_ESTM;
+			dataType = bnType.ESTMORDLIST;
 			mType = "GS";
 			mStart = start;
 			mEnd = end;
@@ -315,7 +314,7 @@ namespace bn.srv
 
 		public bnEstmOrdlist(string start, string end, string store)
 		{
-			dataType = bnType.ORDLIST_FOR_ESTM;
+			dataType = bnType.ESTMORDLIST;
 			mType = "STORE";
 			mStart = start;
 			mEnd = end;
@@ -336,7 +335,7 @@ namespace bn.srv
 		public List<noticeItem> mList;
 		public int mPage = 1;
 		int mIdx = 0;
-		public brNotice(int page) { dataType = brType.LIST_NOTICE; mPage = page; }
+		public brNotice(int page) { dataType = bnType.NOTICE; mPage = page; }
 		public void add(noticeItem n)
 		{
 			if (mList == null)
@@ -350,7 +349,7 @@ namespace bn.srv
 			return null;
 		}
 
-		public brNotice() { dataType = brType.LIST_NOTICE; }
+		public brNotice() { dataType = bnType.NOTICE; }
 	}
 
 	[Serializable]
@@ -359,9 +358,9 @@ namespace bn.srv
 		public string						mStore;
 		public List<string>					mItems = new List<string>();
 
-		public bnStoreArea() { dataType = bnType.STORE_AREA; }
+		public bnStoreArea() { dataType = bnType.STOREAREA; }
 
-		public bnStoreArea(string store) { dataType = bnType.STORE_AREA; mStore = store;}
+		public bnStoreArea(string store) { dataType = bnType.STOREAREA; mStore = store;}
 
 		public void add(string addr) { mItems.Add(addr); }
 	}
@@ -372,9 +371,9 @@ namespace bn.srv
 		public bool							mStoreAddr = false;
 		public List<string>					mSeq = new List<string>();
 
-		public bnStoreAddrDel() { dataType = bnType.STORE_AREA_DEL; }
+		public bnStoreAddrDel() { dataType = bnType.STOREADDRDEL; }
 
-		public bnStoreAddrDel(bool storeAddr) { dataType = bnType.STORE_AREA_DEL; mStoreAddr = storeAddr; }
+		public bnStoreAddrDel(bool storeAddr) { dataType = bnType.STOREADDRDEL; mStoreAddr = storeAddr; }
 
 		/// <summary>
 		/// Sequence numbers are sent as strings.
@@ -387,10 +386,10 @@ namespace bn.srv
 	{
 		public int							mKey;
 
-		public bnAlive() { dataType = bnType.CHKLIVE; }
+		public bnAlive() { dataType = bnType.ALIVE; }
 
 		public bnAlive(int key) {
-			dataType = bnType.CHKLIVE;
+			dataType = bnType.ALIVE;
 			mKey = key;
 		}
 	}
