@@ -21,7 +21,7 @@ namespace bn
             public bnAddrReg()
                 : base()
             {
-                dataType = 1015;
+                dataType = bnType.ADDRREG;
             }
             /// <summary>
             /// The arguments are assigned in a different order from the parameter list; each one
@@ -30,7 +30,7 @@ namespace bn
             public bnAddrReg(string addr, bool apart, int pay, bool modify, int seq, string store)
                 : base()
             {
-                dataType = 1015;
+                dataType = bnType.ADDRREG;
                 mAddr = addr;
                 mPay = pay;
                 mModify = modify;

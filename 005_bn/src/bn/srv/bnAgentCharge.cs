@@ -16,13 +16,13 @@ namespace bn
             public bnAgentCharge()
                 : base()
             {
-                dataType = 1014;
+                dataType = bnType.AGENTCHARGE;
             }
 
             public bnAgentCharge(string agentId, int money)
                 : base()
             {
-                dataType = 1014;
+                dataType = bnType.AGENTCHARGE;
                 mId = agentId;
                 mMoney = money;
             }

@@ -13,12 +13,12 @@ namespace bn.srv
 
 		public bnAgentDel ()
 		{
-			dataType = 1040;
+			dataType = bnType.AGENTDEL;
 		}
 
 		public bnAgentDel(string seq)
 		{
-			dataType = 1040;
+			dataType = bnType.AGENTDEL;
 			mSeq = seq;
 		}
 	}

@@ -18,12 +18,12 @@ namespace bn.srv
 
 		public bnAllowShare ()
 		{
-			dataType = 1032;
+			dataType = bnType.ALLOWSHARE;
 		}
 
 		public bnAllowShare(shareType type, string from, string fromName, string to, string toName, bool allow)
 		{
-			dataType = 1032;
+			dataType = bnType.ALLOWSHARE;
 			mType = type;
 			mFrom = from;
 			mFromName = fromName;

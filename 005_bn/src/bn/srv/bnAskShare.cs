@@ -21,7 +21,7 @@ namespace bn.srv
         /** 한개의 발주사무실에게 새로 신청 요청 메시지를 보낼때 사용합니다.*/
         public bnAskShare(shareType type, string fromSeq, string fromName, officeItem o ) : base()
         {
-            dataType = 1031;
+            dataType = bnType.ASKSHARE;
             mType = type;
             mFrom = fromSeq;
             mFromName = fromName;
@@ -32,13 +32,13 @@ namespace bn.srv
         public bnAskShare(shareType type, string fromSeq, string fromName)
             : base()
         {
-            dataType = 1031;
+            dataType = bnType.ASKSHARE;
             mType = type;
             mFrom = fromSeq;
             mFromName = fromName;
             // Left empty so the caller can add several recipients.
             mTo = new List<officeItem>();
         }
-        public bnAskShare() { dataType = 1031; }
+        public bnAskShare() { dataType = bnType.ASKSHARE; }
     }
 }

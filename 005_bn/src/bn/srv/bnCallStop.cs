@@ -11,11 +11,11 @@ namespace bn.srv
 			//
 			public bnCallStop() {
 					// Code 1098, which the type table maps back to this class.
-					dataType = 1098;
+					dataType = bnType.CALLSTOP;
 			}
 			//
 			public bnCallStop(bool callStop,string msg) {
-					dataType = 1098;
+					dataType = bnType.CALLSTOP;
 					mStop = callStop;
 					mMsg = msg;
 			}

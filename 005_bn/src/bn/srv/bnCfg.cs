@@ -18,7 +18,7 @@ namespace bn
             public bnCfg()
                 : base()
             {
-                dataType = 1061;
+                dataType = bnType.CFG;
             }
 
             public void Add(cfgItem item)

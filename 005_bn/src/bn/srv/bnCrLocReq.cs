@@ -13,7 +13,7 @@ namespace bn
             public bnCrLocReq()
                 : base()
             {
-                dataType = 1069;
+                dataType = bnType.CRLOCREQ;
             }
         }
     }

@@ -21,11 +21,11 @@ namespace bn.srv {
 		//
 		public bnDistPay() {
 			// Code 1065. mItems is always created, and mUpdate defaults to false.
-			dataType = 1065;
+			dataType = bnType.DISTPAY;
 		}
 		//
 		public bnDistPay(int seq,string name) { 
-			dataType = 1065;
+			dataType = bnType.DISTPAY;
 			mSeq = seq;
 			mName = name;
 		}
@@ -33,7 +33,7 @@ namespace bn.srv {
 		/// Used for update requests; the seq and name stay unset.
 		/// </summary>
 		public bnDistPay(bool update) {
-			dataType = 1065;
+			dataType = bnType.DISTPAY;
 			mUpdate = update;
 		}
 

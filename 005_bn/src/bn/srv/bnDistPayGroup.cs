@@ -13,7 +13,7 @@ namespace bn
             public bnDistPayGroup()
                 : base()
             {
-                dataType = 1073;
+                dataType = bnType.DISTPAYGROUP;
             }
         }
     }

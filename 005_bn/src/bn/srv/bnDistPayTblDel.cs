@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public bnDistPayTblDel ()
 		{
-			dataType = 1074;
+			dataType = bnType.DISTPAYTBLDEL;
 		}
 
 		public bnDistPayTblDel(int tblSeq)
 		{
-			dataType = 1074;
+			dataType = bnType.DISTPAYTBLDEL;
 			mSeq = tblSeq;
 		}
 

@@ -14,7 +14,7 @@ namespace bn.srv
 
 		public bnEditCall ()
 		{
-			dataType = 1082;
+			dataType = bnType.EDITCALL;
 		}
 
 		public void add(editItem itm)

@@ -19,12 +19,12 @@ namespace bn
             public bnEstm()
                 : base()
             {
-                dataType = 1034;
+                dataType = bnType.ESTM;
             }
             public bnEstm(string start, string end, string type)
                 : base()
             {
-                dataType = 1034;
+                dataType = bnType.ESTM;
                 mStart = start;
                 mEnd = end;
                 mType = type;

@@ -15,11 +15,11 @@ namespace bn.srv {
 		//
 		public bnEstm3() {
 			// Code 1099, which the type table maps back to this class.
-			dataType = 1099;
+			dataType = bnType.ESTM3;
 		}
 		//
 		public bnEstm3(String start,String end,String type) {	
-			dataType = 1099;
+			dataType = bnType.ESTM3;
 			mStart = start;
 			mEnd = end;
 			mType = type;

@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public bnEstmPrepay ()
 		{
-			dataType = 1090;
+			dataType = bnType.ESTMPREPAY;
 		}
 
 		public bnEstmPrepay (bool isSummary)
 		{
-			dataType = 1089;
+			dataType = bnType.ESTMSALARY;
 			mIsSummary = isSummary;
 		}
 		
@@ -25,7 +25,7 @@ namespace bn.srv
 		/// </summary>
 		public bnEstmPrepay (string start, string end, bool isSummary, bool chargeOnly, string store)
 		{
-			dataType = 1090;
+			dataType = bnType.ESTMPREPAY;
 			mStart = start;
 			mEnd = end;
 			mChargeOnly = chargeOnly;
@@ -42,7 +42,7 @@ namespace bn.srv
 		{
 			// This overload always sets chargeOnly, clears summary and store, and only then
 			// applies allCharge.
-			dataType = 1090;
+			dataType = bnType.ESTMPREPAY;
 			mStart = start;
 			mEnd = end;
 			mChargeOnly = true;

@@ -17,7 +17,7 @@ namespace bn.srv
 
 		public bnEstmSalaryInOut ()
 		{
-			dataType = 1092;
+			dataType = bnType.ESTMSALARYINOUT;
 		}
 
 		public bnEstmSalaryInOut(int much, string type, string cmt)

@@ -15,12 +15,12 @@ namespace bn
             public bnGetPpay()
                 : base()
             {
-                dataType = 1054;
+                dataType = bnType.PPAYGET;
             }
             public bnGetPpay(string storeId)
                 : base()
             {
-                dataType = 1054;
+                dataType = bnType.PPAYGET;
                 mStore = storeId;
             }
         }

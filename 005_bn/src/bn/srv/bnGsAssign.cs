@@ -15,12 +15,12 @@ namespace bn.srv
 		//
 		public bnGsAssign() {
 			// Code 1023, which the type table maps to this class.
-			dataType = 1023;
+			dataType = bnType.GSASSIGN;
 		}
 
 		//
 		public bnGsAssign( int ordSeq,int gs,string gsName) {
-			dataType = 1023;
+			dataType = bnType.GSASSIGN;
 			// mSeq is the order seq, and mCarrier and mCrName identify the driver assigned to it.
 			mSeq = ordSeq;
 			mCarrier = gs;

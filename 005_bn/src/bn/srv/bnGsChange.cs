@@ -17,12 +17,12 @@ namespace bn.srv
 
 		public bnGsChange ()
 		{
-			dataType = 1022;
+			dataType = bnType.GSCHANGE;
 		}
 
 		public bnGsChange (int seq, int order, int from, string fromName, int to, string toName)
 		{
-			dataType = 1022;
+			dataType = bnType.GSCHANGE;
 			mSeq = seq;
 			mFrom = from;
 			mTo = to;

@@ -14,18 +14,18 @@ namespace bn.srv {
 		//
 		public bnGsCharge() {
 			// Code 1011, which the type table maps back to this class.
-			dataType = 1011;
+			dataType = bnType.GSCHARGE;
 		}
 
 		//
 		public bnGsCharge(String gsId, int money) {
-			dataType = 1011;
+			dataType = bnType.GSCHARGE;
 			mId = gsId;
 			mMoney = money;
 		}
 		//
 		public bnGsCharge(String gsId, int money,String comment) {
-			dataType = 1011;
+			dataType = bnType.GSCHARGE;
 			mId = gsId;
 			mMoney = money;
 			// Comment is optional; the two-argument constructor leaves it null.

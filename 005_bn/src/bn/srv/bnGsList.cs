@@ -16,7 +16,7 @@ namespace bn.srv {
     public bool mShareGs;
     //
     public bnGsList() {
-      dataType = 1010;
+      dataType = bnType.GSLIST;
       // Shared drivers are left out unless a caller asks for them.
       mShareGs = false;
     }
@@ -24,7 +24,7 @@ namespace bn.srv {
     public bnGsList(int page, String search,String sreachCol,
       int cpp, String ordCol, String ordDir, bool includeShareGs
     ) {
-      dataType = 1010;
+      dataType = bnType.GSLIST;
       mPage = page;
       mSearch = search;
       mSearchCol = sreachCol;

@@ -33,7 +33,7 @@ namespace bn.srv
 
 		public bnGsReg ()
 		{
-			dataType = 1009;
+			dataType = bnType.GSREG;
 		}
 
 		/// <summary>
@@ -41,7 +41,7 @@ namespace bn.srv
 		/// </summary>
 		public bnGsReg (string id, string pw, string name, string hp, string tel, int callExp, string regNo, bool enable, bool modify, int callDelay, int callShow, int dayCall, int callExpPs, int dayExp, int dayExpPs, int asLimit, string memo, bool noFling, bool sharable, int shareDayCount, int shareStart, int shareEnd)
 		{
-			dataType = 1009;
+			dataType = bnType.GSREG;
 			mId = id;
 			mPw = pw;
 			mName = name;

@@ -10,6 +10,6 @@ namespace bn.srv
         /// <summary>
         /// Carries no fields beyond its type code, 1056.
         /// </summary>
-        public bnGsState() { dataType = 1056; }
+        public bnGsState() { dataType = bnType.GSSTATE; }
     }
 }

@@ -13,7 +13,7 @@ namespace bn.srv
 		//
 		public bnIeSum() {
   		// Code 1046, which the type table maps back to this class.
-  		dataType = 1046;
+  		dataType = bnType.IESUMMARY;
 		}
 
 		//
@@ -23,7 +23,7 @@ namespace bn.srv
 			String strEnd
 		) 
 		{	
-  			dataType = 1046;
+  			dataType = bnType.IESUMMARY;
 			Start = strStart;
 			End = strEnd;
 		}

@@ -15,12 +15,12 @@ namespace bn
             public bnManInf()
                 : base()
             {
-                dataType = 1017;
+                dataType = bnType.MANINFO;
             }
             public bnManInf(string agent)
                 : base()
             {
-                dataType = 1017;
+                dataType = bnType.MANINFO;
                 mAgent = agent;
             }
         }

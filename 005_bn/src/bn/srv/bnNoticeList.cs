@@ -18,12 +18,12 @@ namespace bn.srv {
     //
     public bnNoticeList() {
       // Both constructors set the code 1043, which the type table maps back to this class.
-      dataType = 1043;
+      dataType = bnType.NOTICELIST;
     }
     //
     public bnNoticeList(int page,int cpp,entType type) {
       // Each page holds cpp entries, and mToType picks which entity type the notices are for.
-      dataType = 1043;
+      dataType = bnType.NOTICELIST;
       mPage = page;
       mCpp = cpp;
       mToType = type;

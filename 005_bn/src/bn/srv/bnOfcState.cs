@@ -10,7 +10,7 @@ namespace bn.srv {
 				public bnOfcState()
 				{
 						// Code 1060, which the type table maps back to this class.
-						dataType = 1060; 
+						dataType = bnType.OFCSTATE; 
 				}
 				//
 				public bnOfcState(alrimex.com.officeState state,int ofcDelay,String  store)
@@ -20,7 +20,7 @@ namespace bn.srv {
 						mOfcDelay = ofcDelay;
 						mState = state;
 						mStore = store;
-						dataType = 1060;
+						dataType = bnType.OFCSTATE;
 				}
 		}
 }

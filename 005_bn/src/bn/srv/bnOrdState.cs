@@ -13,12 +13,12 @@ namespace bn.srv
 
 		public bnOrdState ()
 		{
-			dataType = 1024;
+			dataType = bnType.ORDSTATE;
 		}
 
 		public bnOrdState (int order, int assign, changeState state)
 		{
-			dataType = 1024;
+			dataType = bnType.ORDSTATE;
 			mOrder = order;
 			mAssign = assign;
 			mState = state;

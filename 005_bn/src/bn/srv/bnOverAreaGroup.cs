@@ -11,7 +11,7 @@ namespace bn.srv
 	{
 		public bnOverAreaGroup ()
 		{
-			dataType = 1084;
+			dataType = bnType.OVERAREAGROUP;
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace bn.srv {
 		//
 		public bnOverAreaGroup2() {
 			// Code 1095, which the type table maps back to this class.
-			dataType = 1095;
+			dataType = bnType.OVERAREAGROUP2;
 		}
 		
 	}

@@ -16,11 +16,11 @@ namespace bn.srv {
 			
 			//
 			public bnPrepayList() {
-				dataType = 1064;
+				dataType = bnType.PREPAYLIST;
 			}
 			//
 			public bnPrepayList(string store, string start, string end,bool chargeOnly) {
-				dataType = 1064;
+				dataType = bnType.PREPAYLIST;
         mStart = start;
         mEnd = end;
         mStore = store;

@@ -7,13 +7,13 @@ namespace bn.srv
 		public string mStore;
 		public string mBizId;
 
-        public bnSetBizInfo() : base() { dataType = 1055; }
+        public bnSetBizInfo() : base() { dataType = bnType.SETBIZ; }
 		/// <summary>
 		/// Pairs a store id with a business id under type code 1055.
 		/// </summary>
 		public bnSetBizInfo(string storeId, string bizId) : base()
 		{
-			dataType = 1055;
+			dataType = bnType.SETBIZ;
 			mStore = storeId;
 			mBizId = bizId;
 		}

@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public bnShEstm ()
 		{
-			dataType = 1077;
+			dataType = bnType.SHAREESTM;
 		}
 
 		public bnShEstm (string start, string end)
 		{
-			dataType = 1077;
+			dataType = bnType.SHAREESTM;
 			mStart = start;
 			mEnd = end;
 		}

@@ -17,12 +17,12 @@ namespace bn.srv
 
 		public bnShareFin ()
 		{
-			dataType = 1033;
+			dataType = bnType.SHAREFIN;
 		}
 
 		public bnShareFin(string from, string fromName, string to, string toName)
 		{
-			dataType = 1033;
+			dataType = bnType.SHAREFIN;
 			mFrom = from;
 			mFromName = fromName;
 			// A null recipient leaves mTo null.

@@ -17,12 +17,12 @@ namespace bn.srv {
     //
     public bnShareList () {
       // Code 1080. mGs is an integer id, while mOfc holds an office seq string.
-      dataType = 1080;
+      dataType = bnType.SHARELIST;
     }
 
     //
     public bnShareList (String start,String end,int gs, String ofcSeq) {
-      dataType = 1080;
+      dataType = bnType.SHARELIST;
       mStart = start;
       mEnd = end;
       mGs = gs;

@@ -13,7 +13,7 @@ namespace bn.srv
 
 		public bnStoreAddr ()
 		{
-			dataType = 1035;
+			dataType = bnType.STOREADDR;
 		}
 
 		public void add (string store)

@@ -17,12 +17,12 @@ namespace bn.srv
 		public bnStoreCarrier(string store, bool delAll, bool reqList ) : base()
 		{
 			// Same type code 1058 as brStoreCarrier.
-			dataType = 1058;
+			dataType = bnType.STORECARRIER;
 			Store = store;
 			DelAll = delAll;
 			ReqList = reqList;
 		}
-        public bnStoreCarrier() { dataType = 1058; }
+        public bnStoreCarrier() { dataType = bnType.STORECARRIER; }
 
 		public void add(int gs)
 		{

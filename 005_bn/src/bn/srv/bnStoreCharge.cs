@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public bnStoreCharge ()
 		{
-			dataType = 1026;
+			dataType = bnType.STCHARGE;
 		}
 
 		public bnStoreCharge (string storeId, long money, string comment)
 		{
-			dataType = 1026;
+			dataType = bnType.STCHARGE;
 			mId = storeId;
 			mMoney = money;
 			mComment = comment;

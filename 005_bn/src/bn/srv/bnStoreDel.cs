@@ -12,12 +12,12 @@ namespace bn.srv {
 		public bnStoreDel() {
 			// The parameterless constructor sets the same code so that deserialized objects keep
 			// their type.
-			dataType = 1042;
+			dataType = bnType.STOREDEL;
 		}
 
 		//
 		public bnStoreDel( String seq) {
-			dataType = 1042;
+			dataType = bnType.STOREDEL;
 			mSeq = seq;
 		}
 	}

@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public bnStoreList ()
 		{
-			dataType = 1008;
+			dataType = bnType.STORELIST;
 		}
 
 		public bnStoreList(int page, int cpp, bool ppay, string ordCol, string ordDir)
 		{
-			dataType = 1008;
+			dataType = bnType.STORELIST;
 			this.mPage = page;
 			this.mCpp = cpp;
 			// Writes to mColOrd, which must be non-null when this constructor runs.

@@ -11,20 +11,20 @@ namespace bn.srv
 	{
 		public bnZipSearchEx ()
 		{
-			dataType = 1086;
+			dataType = bnType.ZIPSEARCHEX;
 			mIsDoro = false;
 		}
 
 		public bnZipSearchEx(string keyword)
 		{
-			dataType = 1086;
+			dataType = bnType.ZIPSEARCHEX;
 			mKwd = keyword;
 			mIsDoro = false;
 		}
 
 		public bnZipSearchEx(string keyword, bool isDoro)
 		{
-			dataType = 1086;
+			dataType = bnType.ZIPSEARCHEX;
 			mKwd = keyword;
 			mIsDoro = isDoro;
 		}

@@ -16,6 +16,6 @@ namespace bn.srv
         /// <summary>
         /// There is only a parameterless constructor, so every field is set after creation.
         /// </summary>
-        public brAddrDel() : base() { dataType = 1030; }
+        public brAddrDel() : base() { dataType = bnType.ADDRDEL; }
     }
 }

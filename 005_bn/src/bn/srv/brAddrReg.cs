@@ -12,7 +12,7 @@ public class brAddrReg : brData {
 	public String mMsg;
 
 	public brAddrReg(bool suc, String addr, int pay,bool modify,int seq, String msg){
-		dataType=1015;
+		dataType=bnType.ADDRREG;
 		mResult=suc;
 		mAddr=addr;
 		mPay=pay;
@@ -20,6 +20,6 @@ public class brAddrReg : brData {
 		mSeq=seq;
 		mMsg=msg;
 		}
-	public brAddrReg(){ dataType=1015; } //for Serialization.
+	public brAddrReg(){ dataType=bnType.ADDRREG; } //for Serialization.
 	}
 }

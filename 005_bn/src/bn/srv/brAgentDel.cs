@@ -14,12 +14,12 @@ namespace bn.srv
 
 		public brAgentDel ()
 		{
-			dataType = 1040;
+			dataType = bnType.AGENTDEL;
 		}
 
 		public brAgentDel (bool suc, string seq, string msg)
 		{
-			dataType = 1040;
+			dataType = bnType.AGENTDEL;
 			mSuc = suc;
 			mSeq = seq;
 			mMsg = msg;

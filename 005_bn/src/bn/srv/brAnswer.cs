@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public brAnswer()
 		{
-			dataType = 1045;
+			dataType = bnType.ANSWER;
 		}
 
 		public brAnswer(bool ans, askType type, int order, string msg)
 		{
-			dataType = 1045;
+			dataType = bnType.ANSWER;
 			Ans = ans;
 			Type = type;
 			Ord = order;

@@ -19,12 +19,12 @@ namespace bn.srv
 
 		public brAskShare ()
 		{
-			dataType = 1031;
+			dataType = bnType.ASKSHARE;
 		}
 
 		public brAskShare(shareType type, string from, string fromName, string to, string toName, List<officeItem> member)
 		{
-			dataType = 1031;
+			dataType = bnType.ASKSHARE;
 			mType = type;
 			mFrom = from;
 			mFromName = fromName;

@@ -11,12 +11,12 @@ namespace bn.srv
 	{
 		public brAssign (ordInf doneOrder)
 		{
-			dataType = 1002;
+			dataType = bnType.ASSIGN;
 			mOrder = doneOrder;
 		}
 		public brAssign()
 		{
-			dataType = 1002;
+			dataType = bnType.ASSIGN;
 		}
 
 		public ordInf mOrder;

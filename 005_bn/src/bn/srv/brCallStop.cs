@@ -13,10 +13,10 @@ namespace bn.srv
         /// <summary>
         /// Both constructors tag the message 1098. mResult is a string here, not a bool.
         /// </summary>
-        public brCallStop() : base() { dataType = 1098; }
+        public brCallStop() : base() { dataType = bnType.CALLSTOP; }
         public brCallStop(bool stop, string msg, string result, string resultMsg ) : base()
         {
-            dataType = 1098;
+            dataType = bnType.CALLSTOP;
             mStop = stop;
             mMsg = msg;
             mResult = result;

@@ -4,7 +4,7 @@ using System;
 [Serializable]
 public class brCancel : brData{
 	public int mOrder;
-	public brCancel(int order){ dataType=1004; mOrder = order; }
-	public brCancel(){ dataType=1004; }
+	public brCancel(int order){ dataType=bnType.CANCEL; mOrder = order; }
+	public brCancel(){ dataType=bnType.CANCEL; }
 	}
 }

@@ -15,7 +15,7 @@ namespace bn.srv
         {
             Items.Add(item);
         }
-        public brCfg() { dataType = 1061; }
+        public brCfg() { dataType = bnType.CFG; }
 
         private int Idx = 0;
         /// <summary>

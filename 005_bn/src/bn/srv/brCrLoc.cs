@@ -17,12 +17,12 @@ namespace bn.srv
 
 		public brCrLoc ()
 		{
-			dataType = 1068;
+			dataType = bnType.CRLOC;
 		}
 
 		public brCrLoc (string name, int seq, double lon, double lat, bool onoff)
 		{
-			dataType = 1068;
+			dataType = bnType.CRLOC;
 			mLon = lon;
 			mLat = lat;
 			mName = name;

@@ -14,12 +14,12 @@ namespace bn.srv
 
 		public brCrMsg ()
 		{
-			dataType = 1072;
+			dataType = bnType.CRMSG;
 		}
 
 		public brCrMsg (int order, crMsg msg)
 		{
-			dataType = 1072;
+			dataType = bnType.CRMSG;
 			mOrder = order;
 			mMsg = msg;
 		}

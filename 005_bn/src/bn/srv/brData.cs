@@ -356,11 +356,11 @@ namespace bn.srv
         public System.Collections.Generic.List<alrimex.com.officeItem> mOfc;
         public brShareState()
         {
-            dataType = 1079;
+            dataType = bnType.SHARESTATE;
         }
         public brShareState(Boolean shareYN)
         {
-            dataType = 1079;
+            dataType = bnType.SHARESTATE;
             this.mShare = shareYN;
         }
 
@@ -375,12 +375,12 @@ namespace bn.srv
         public String Msg;
         public brOfMsg()
         {
-            dataType = 1044;
+            dataType = bnType.OFMSG;
         }
 
         public brOfMsg(String msg)
         {
-            dataType = 1044;
+            dataType = bnType.OFMSG;
             this.Msg = msg;
         }
     }
@@ -404,7 +404,7 @@ namespace bn.srv
 
         public brAgentList(int page, int total)
         {
-            dataType = 1013;
+            dataType = bnType.AGENTLIST;
             mPage = page;
             mTotal = total;
         }
@@ -447,7 +447,7 @@ namespace bn.srv
         /// </summary>
         public brAgentList()
         {
-            dataType = 1013;
+            dataType = bnType.AGENTLIST;
         }
     }
 }

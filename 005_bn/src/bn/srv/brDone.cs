@@ -8,9 +8,9 @@ public class brDone : brData {
 
 	public ordInf mOrder;
 	public brDone(ordInf doneOrder){
-		dataType=1003;
+		dataType=bnType.DONE;
 		mOrder = doneOrder;
 		}
-	public brDone(){ dataType=1003; }
+	public brDone(){ dataType=bnType.DONE; }
 	}
 }

@@ -13,8 +13,8 @@ namespace bn.srv
         public List<ordInf> mLast;
         public List<ordInf> mPrev;
 
-        public brEditReq() { dataType = 1088; mIsList = false; }
-        public brEditReq(bool isList) { dataType = 1088; mIsList = isList; }
+        public brEditReq() { dataType = bnType.EDITREQ; mIsList = false; }
+        public brEditReq(bool isList) { dataType = bnType.EDITREQ; mIsList = isList; }
 
         public bool mIsList = false;
 

@@ -13,12 +13,12 @@ namespace bn.srv
 	{
 		public brEstm ()
 		{
-			dataType = 1034;
+			dataType = bnType.ESTM;
 		}
 
 		public brEstm (string start, string end, string type)
 		{
-			dataType = 1034;
+			dataType = bnType.ESTM;
 			mStart = start;
 			mEnd = end;
 			mType = type;
@@ -26,7 +26,7 @@ namespace bn.srv
 
 		public brEstm (string type)
 		{
-			dataType = 1034;
+			dataType = bnType.ESTM;
 			mType = type;
 		}
 

@@ -24,12 +24,12 @@ namespace bn.srv
 
 		public brEstm3 ()
 		{
-			dataType = 1099;
+			dataType = bnType.ESTM3;
 		}
 
 		public brEstm3 (string start, string end, string type)
 		{
-			dataType = 1099;
+			dataType = bnType.ESTM3;
 			mStart = start;
 			mEnd = end;
 			mType = type;
@@ -37,7 +37,7 @@ namespace bn.srv
 
 		public brEstm3 (string type)
 		{
-			dataType = 1099;
+			dataType = bnType.ESTM3;
 			mType = type;
 		}
 

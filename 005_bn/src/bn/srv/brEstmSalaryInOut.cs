@@ -14,11 +14,11 @@ namespace bn.srv {
     //
     public brEstmSalaryInOut() {
       // Reply code 1092 carries only a success flag and a message.
-      dataType = 1092;
+      dataType = bnType.ESTMSALARYINOUT;
     }
     //
     public brEstmSalaryInOut(bool suc,String msg) {
-      dataType = 1092;
+      dataType = bnType.ESTMSALARYINOUT;
       mSuc = suc;
       mMsg = msg;
     }

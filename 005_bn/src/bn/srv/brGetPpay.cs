@@ -11,9 +11,9 @@ public class brGetPpay : brData{
 	public String mValue;		// grID, bizcheck
 
 
-	public brGetPpay(){ dataType=1054; }
+	public brGetPpay(){ dataType=bnType.PPAYGET; }
 	public brGetPpay(String store, String storeName, String bizId, String papId, String key, String val){
-		dataType=1054;
+		dataType=bnType.PPAYGET;
 		mStore=store;
 		mStoreName=storeName;
 		mBizId=bizId;

@@ -23,7 +23,7 @@ namespace bn.srv
         /// </summary>
         public brGsAssign(bool suc, int seq, int carrier, string msg, string crofcSeq, string crofcName ) : base()
         {
-            dataType = 1023;
+            dataType = bnType.GSASSIGN;
             mResult = suc;
             mSeq = seq;
             mCarrier = carrier;
@@ -31,6 +31,6 @@ namespace bn.srv
             mOfcSeq = crofcSeq;
             mOfcName = crofcName;
         }
-        public brGsAssign() { dataType = 1023; }
+        public brGsAssign() { dataType = bnType.GSASSIGN; }
     }
 }

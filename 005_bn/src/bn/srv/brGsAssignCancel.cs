@@ -15,12 +15,12 @@ namespace bn.srv
         /// </summary>
         public brGsAssignCancel(bool suc, int seq, int carrier, string msg) : base()
 		{
-			dataType = 1070;
+			dataType = bnType.GSASSIGNCANCEL;
 			mResult = suc;
 			mSeq = seq;
 			mCarrier = carrier;
 			mMsg = msg;
 		}
-        public brGsAssignCancel() { dataType = 1070; }
+        public brGsAssignCancel() { dataType = bnType.GSASSIGNCANCEL; }
 	}
 }

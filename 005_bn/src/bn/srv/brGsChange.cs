@@ -19,7 +19,7 @@ namespace bn.srv
 
 		public brGsChange (bool suc, int seq, int from, string fromName, int to, string toName, string msg, string ofcSeq)
 		{
-			dataType = 1022;
+			dataType = bnType.GSCHANGE;
 			mResult = suc;
 			mSeq = seq;
 			mFrom = from;
@@ -32,7 +32,7 @@ namespace bn.srv
 
 		public brGsChange ()
 		{
-			dataType = 1022;
+			dataType = bnType.GSCHANGE;
 		}
 	}
 }

@@ -16,12 +16,12 @@ namespace bn.srv
 		/// </summary>
 		public brGsCharge(string gsId, int money, bool suc, string msg):base()
 		{
-			dataType = 1011;
+			dataType = bnType.GSCHARGE;
 			mId = gsId;
 			mMoney = money;
 			mResult = suc;
 			mMsg = msg;
 		}
-        public brGsCharge() { dataType = 1011; }
+        public brGsCharge() { dataType = bnType.GSCHARGE; }
 	}
 }

@@ -9,13 +9,13 @@ namespace bn.srv
         public bool mSuc;
         public int mSeq;
         public string mMsg;
-        public brGsDel() : base() { dataType = 1041; }
+        public brGsDel() : base() { dataType = bnType.GSDEL; }
         /// <summary>
         /// Type code 1041 in both constructors. mSeq is an int here, unlike brStoreDel.
         /// </summary>
         public brGsDel(bool suc, int seq, string msg) : base()
         {
-            dataType = 1041;
+            dataType = bnType.GSDEL;
             mSuc = suc;
             mSeq = seq;
             mMsg = msg;

@@ -13,7 +13,7 @@ namespace bn.srv
 
         public brGsList(int page, int total) : base()
         {
-            dataType = 1010;
+            dataType = bnType.GSLIST;
             mPage = page;
             mTotal = total;
         }
@@ -24,6 +24,6 @@ namespace bn.srv
         /// </summary>
         public gsInf next() { return mGs.Count > mAddrIdx ? mGs[mAddrIdx++] : null; }
         public void reset() { mAddrIdx = 0; }
-        public brGsList() { dataType = 1010; }
+        public brGsList() { dataType = bnType.GSLIST; }
     }
 }

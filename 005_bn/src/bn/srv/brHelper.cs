@@ -18,7 +18,7 @@ namespace bn
             public List<alrimex.com.officeItem> mOfc;
             public brHelper() : base()
             {
-                dataType = 1076;
+                dataType = bnType.HELPERLIST;
             }
         }
     }

@@ -13,7 +13,7 @@ namespace bn.srv
 	{
 		public brIeSum ()
 		{
-			dataType = 1046;
+			dataType = bnType.IESUMMARY;
 		}
 
 		/// <summary>

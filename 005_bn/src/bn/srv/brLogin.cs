@@ -13,7 +13,7 @@ public class brLogin : brData{
 	public String Time=null;
 
 	public brLogin(bool suc, String name, alrimex.com.entType type, String seq, String token, String time){
-		dataType=1000;
+		dataType=bnType.LOGIN;
 		Result=suc;
 		Seq=seq;
 		Type=type;
@@ -22,7 +22,7 @@ public class brLogin : brData{
 		Time=time;
 		}
 	public brLogin(){
-		dataType=1000;
+		dataType=bnType.LOGIN;
 		}
 	}
 }

@@ -22,11 +22,11 @@ namespace bn.srv {
     public brLookup() {
       // Code 1087. The parameterless constructor leaves every list null, so the add methods create
       // lists on demand.
-      dataType = 1087;
+      dataType = bnType.LOOKUP;
     }
     //
     public brLookup(String type) {
-      dataType = 1087;
+      dataType = bnType.LOOKUP;
       mType = type;
       // Type "S" pre-creates the store charge list and "G" the driver charge list, so that kind
       // serializes even when empty. Any other type, including one for cash items, creates nothing
@@ -40,7 +40,7 @@ namespace bn.srv {
     }
 
     public brLookup(String type,String search) {
-      dataType = 1087;
+      dataType = bnType.LOOKUP;
       mType = type;
       if ( "S".Equals(type) ) {
         this.mStoreCharge = new List <lkiStoreCharge>();

@@ -20,7 +20,7 @@ namespace bn.srv
 
 		public brManInf(string brid, string agid) : base()
 		{
-			dataType = 1017;
+			dataType = bnType.MANINFO;
 			mBrId = brid;
 			mAgId = agid;
 		}
@@ -40,6 +40,6 @@ namespace bn.srv
         public gsInf nextGs()       { return mGs.Count > mGsIdx ? mGs[mGsIdx++] : null; }
 
         public void rewind() { mAgentIdx=mStoreIdx=mGsIdx=0; }
-        public brManInf() { dataType = 1017; }
+        public brManInf() { dataType = bnType.MANINFO; }
 	}
 }

@@ -18,11 +18,11 @@ namespace bn.srv {
     //
     public brNoticeDel() {
       // Code 1097; mItems stays null until add is first called.
-      dataType = 1097;
+      dataType = bnType.NOTICEDEL;
     }
     //
     public brNoticeDel(bool suc,String msg) {
-      dataType = 1097;
+      dataType = bnType.NOTICEDEL;
       mSuc = suc;
       mMsg = msg;
     }

@@ -25,6 +25,6 @@ namespace bn.srv
 
         public List<noticeItem> mNotice = new List<noticeItem>();
 
-        public brNoticeList() { dataType = 1043; }
+        public brNoticeList() { dataType = bnType.NOTICELIST; }
     }
 }

@@ -12,7 +12,7 @@ namespace bn.srv
 	{
 		public brOrdList ()
 		{
-			dataType = 1006;
+			dataType = bnType.ORDLIST;
 		}
 
 		public List<ordInf> mOrd;
@@ -25,7 +25,7 @@ namespace bn.srv
 
 		public brOrdList (int page, int total, searchInf sk)
 		{
-			dataType = 1006;
+			dataType = bnType.ORDLIST;
 			mPage = page;
 			mTotal = total;
 			mSk = sk;

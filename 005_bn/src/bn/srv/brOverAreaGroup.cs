@@ -19,7 +19,7 @@ namespace bn
             public brOverAreaGroup()
                 : base()
             {
-                dataType = 1084;
+                dataType = bnType.OVERAREAGROUP;
             }
             public void add(overAreaTbl tbl)
             {

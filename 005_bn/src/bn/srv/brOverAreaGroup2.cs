@@ -13,7 +13,7 @@ namespace bn.srv
 
         public brOverAreaGroup2()
 	    {
-            dataType = 1095;
+            dataType = bnType.OVERAREAGROUP2;
 	    }
 
         /// <summary>

@@ -6,9 +6,9 @@ public class brPickup : brData {
 	public int mOrd;
 	public String mPickupTime;
 
-	public brPickup(){ dataType=1059; }
+	public brPickup(){ dataType=bnType.PICKUP; }
 	public brPickup(int ordSeq, String pickupTime){
-		dataType=1059;
+		dataType=bnType.PICKUP;
 		mOrd=ordSeq;
 		mPickupTime=pickupTime;
 		}

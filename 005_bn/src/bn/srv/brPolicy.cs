@@ -21,7 +21,7 @@ public class brPolicy : brData {
 	/// mDefDlPay is not set by this constructor and stays 0.
 	/// </summary>
 	public brPolicy(int start, int end, int night, alrimex.com.officeState stat, int ofcDelay, bool isOverpay, int overPay, int nightPay, String chrPw, bool callStop, String callStopMsg, int overPayPs){
-		dataType=1027;
+		dataType=bnType.POLICY;
 		mStart=start; mEnd=end; mNight=night;
 		mOfcState=stat;
 		mOfcDelay=ofcDelay;
@@ -33,7 +33,7 @@ public class brPolicy : brData {
 		mOverPayPs=overPayPs;
 		}
 	public brPolicy(){
-		dataType=1027;
+		dataType=bnType.POLICY;
 		}
 	}
 }

@@ -14,6 +14,6 @@ namespace bn.srv
         /// Starts empty rather than null; type code 1064.
         /// </summary>
         public List<prepayItem> mItems = new List<prepayItem>();
-        public brPrepayList() { dataType = 1064; }
+        public brPrepayList() { dataType = bnType.PREPAYLIST; }
     }
 }

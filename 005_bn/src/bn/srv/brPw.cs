@@ -9,13 +9,13 @@ namespace bn.srv
         public bool Suc;
         public string Msg;
 
-        public brPw() : base() { dataType = 1049; }
+        public brPw() : base() { dataType = bnType.PW; }
         /// <summary>
         /// Both constructors tag the message with type code 1049.
         /// </summary>
         public brPw(bool suc, string msg) : base()
         {
-            dataType = 1049;
+            dataType = bnType.PW;
             Suc = suc;
             Msg = msg;
         }

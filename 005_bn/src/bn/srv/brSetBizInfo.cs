@@ -10,12 +10,12 @@ namespace bn.srv
 	{
 		public brSetBizInfo ()
 		{
-			dataType = 1055;
+			dataType = bnType.SETBIZ;
 		}
 
 		public brSetBizInfo (string storeId, bool result)
 		{
-			dataType = 1055;
+			dataType = bnType.SETBIZ;
 			this.mStore = storeId;
 			this.mResult = result;
 		}

@@ -11,9 +11,9 @@ namespace bn.srv {
         /// </summary>
         public bool mResult = true;
 
-        public brSetPpay() { dataType = 1053; }
+        public brSetPpay() { dataType = bnType.PPAYSET; }
         public brSetPpay(string store, string storeName, bool result) : base() {
-            dataType = 1053;
+            dataType = bnType.PPAYSET;
             mStore = store;
             mStoreName = storeName;
             mResult = result;

@@ -11,7 +11,7 @@ namespace bn.srv
 
 		public brShEstm ()
 		{
-			dataType = 1077;
+			dataType = bnType.SHAREESTM;
 		}
 
 		/// <summary>

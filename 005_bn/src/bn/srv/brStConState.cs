@@ -16,11 +16,11 @@ namespace bn.srv {
 		public brStConState() {
 			// Reply code 1057. The list is only set by the two-argument constructor and stays null
 			// otherwise.
-			dataType = 1057;
+			dataType = bnType.STCONSTATE;
 		}
 		//
 		public brStConState(List<stConState> gsState, bool all) { 
-			dataType = 1057;
+			dataType = bnType.STCONSTATE;
 			mStState = gsState;
 			mAll = all;
 		}

@@ -18,12 +18,12 @@ namespace bn
             public brStoreArea()
                 : base()
             {
-                dataType = 1067;
+                dataType = bnType.STOREAREA;
             }
             public brStoreArea(string store)
                 : base()
             {
-                dataType = 1067;
+                dataType = bnType.STOREAREA;
                 mStore = store;
             }
             public void add(alrimex.com.gpsAddr addr)

@@ -17,11 +17,11 @@ namespace bn.srv
         public List<gsInf> Carrier = new List<gsInf>();
         public bool ReqList = false;
 
-        public brStoreCarrier() { dataType = 1058; }
+        public brStoreCarrier() { dataType = bnType.STORECARRIER; }
         public brStoreCarrier(string store, bool suc, string msg, bool reqList) : base()
         {
             // Code 1058 is shared with bnStoreCarrier, whose Carrier holds ints.
-            dataType = 1058;
+            dataType = bnType.STORECARRIER;
             Store = store;
             Result = suc;
             Msg = msg;

@@ -15,12 +15,12 @@ namespace bn.srv
         public string mMsg;
         public brStoreCharge(string storeId, long money, bool suc, string msg) : base()
         {
-            dataType = 1026;
+            dataType = bnType.STCHARGE;
             mId = storeId;
             mMoney = money;
             mResult = suc;
             mMsg = msg;
         }
-        public brStoreCharge() { dataType = 1026; }
+        public brStoreCharge() { dataType = bnType.STCHARGE; }
     }
 }

@@ -12,10 +12,10 @@ namespace bn.srv
         /// </summary>
         public string mSeq;
         public string mMsg;
-        public brStoreDel() : base() { dataType = 1042; }
+        public brStoreDel() : base() { dataType = bnType.STOREDEL; }
         public brStoreDel(bool suc, string seq, string msg) : base()
         {
-            dataType = 1042;
+            dataType = bnType.STOREDEL;
             mSuc = suc;
             mSeq = seq;
             mMsg = msg;

@@ -12,7 +12,7 @@ public class brStoreList : brData{
 
 	int mAddrIdx=0;
 	public brStoreList(int page, int total){
-		dataType=1008;
+		dataType=bnType.STORELIST;
 		mPage=page;
 		mTotal=total;
 		}
@@ -35,7 +35,7 @@ public class brStoreList : brData{
 		}
 
 	public brStoreList(){
-		dataType=1008;
+		dataType=bnType.STORELIST;
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace bn.srv
 		public brSummary(int reg, int assign, int complete, int cancel, int card, int total, int remain,
 						  searchInf sk)
 		{
-			dataType = 1018;
+			dataType = bnType.SUMMARY;
 			mSk = sk;
 			mReg = reg;
 			mAssign = assign;
@@ -50,6 +50,6 @@ namespace bn.srv
 			mTotal = total;
 			mRemain = remain;
 		}
-        public brSummary() { dataType = 1018; }
+        public brSummary() { dataType = bnType.SUMMARY; }
 	}
 }

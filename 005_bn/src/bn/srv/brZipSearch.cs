@@ -14,7 +14,7 @@ namespace bn.srv {
 		public List<String> mItems = new List<String>();
 		//
 		public brZipSearch() {
-			dataType = 1066;
+			dataType = bnType.ZIPSEARCH;
 		}
 		//
 		public void add(String address) {

@@ -12,7 +12,7 @@ namespace bn.srv {
         /// <summary>
         /// Type code 1086 marks this reply; mItems starts empty, never null.
         /// </summary>
-        public brZipSearchEx() { dataType = 1086; }
+        public brZipSearchEx() { dataType = bnType.ZIPSEARCHEX; }
         public void add(zipItemEx item) { mItems.Add(item); }
     }
 }
