@@ -21,13 +21,13 @@ namespace bn.srv {
       mShareGs = false;
     }
 
-    public bnGsList(int page, String search,String sreachCol,
+    public bnGsList(int page, String search,String searchCol,
       int cpp, String ordCol, String ordDir, bool includeShareGs
     ) {
       dataType = bnType.GSLIST;
       mPage = page;
       mSearch = search;
-      mSearchCol = sreachCol;
+      mSearchCol = searchCol;
       mCpp = cpp;
       // The sort column and direction go into the colOrder inherited from bnData.
       mColOrd.mCol = ordCol;
