@@ -61,10 +61,9 @@ namespace bn.srv {
 				        //
 				        ser.Serialize(writer, this, ns);
 				        //
-				        String xml = Encoding.UTF8.GetString( mem.ToArray()) ;
 				        // The writer is never flushed or closed before the buffer is read; the
 				        // string relies on Serialize having already flushed the writer.
-				        return xml;
+				        return Encoding.UTF8.GetString( mem.ToArray()) ;
     		}
     		//
     		public string genXmlDec(Type type) {
@@ -78,8 +77,7 @@ namespace bn.srv {
 				        // namespace attributes, unlike genXml.
 				        ser.Serialize(writer, this);
 				        //
-				        String xml = Encoding.UTF8.GetString( mem.ToArray()) ;
-				        return xml;
+				        return Encoding.UTF8.GetString( mem.ToArray()) ;
     		}
     //
     public string genMmXml(Type type) {
@@ -89,8 +87,7 @@ namespace bn.srv {
         MemoryStream os = new MemoryStream();
         xs.Serialize(os,this);
         // ToArray returns only the written bytes, not the buffer's unused capacity.
-        String buff = System.Text.Encoding.UTF8.GetString(os.ToArray());
-        return buff;
+        return System.Text.Encoding.UTF8.GetString(os.ToArray());
       } catch (Exception ex) {
         Debug.WriteLine(ex.ToString());
       }

@@ -334,9 +334,7 @@ namespace bn.srv
 
                 xml.Serialize(writer, this, ns);
 
-                String str = Encoding.UTF8.GetString(stream.ToArray());
-
-                return str;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch (Exception)
             {
