@@ -43,258 +43,258 @@ namespace bn.srv
                 // added here, or its messages come back as null.
                 switch (type)
                 {
-                    case 1000:
+                    case bnType.LOGIN:
                         xml = new XmlSerializer(typeof(brLogin));
                         return (brData)xml.Deserialize(sr);
-                    case 1006:
+                    case bnType.ORDLIST:
                         xml = new XmlSerializer(typeof(brOrdList));
                         return (brData)xml.Deserialize(sr);
-                    case 1001:
+                    case bnType.NEW:
                         xml = new XmlSerializer(typeof(brNew));
                         return (brData)xml.Deserialize(sr);
-                    case 1002:
+                    case bnType.ASSIGN:
                         xml = new XmlSerializer(typeof(brAssign));
                         return (brData)xml.Deserialize(sr);
-                    case 1003:
+                    case bnType.DONE:
                         xml = new XmlSerializer(typeof(brDone));
                         return (brData)xml.Deserialize(sr);
 
-                    case 1007:
+                    case bnType.STOREREG:
                         xml = new XmlSerializer(typeof(brStoreReg));
                         return (brData)xml.Deserialize(sr);
-                    case 1008:
+                    case bnType.STORELIST:
                         xml = new XmlSerializer(typeof(brStoreList));
                         return (brData)xml.Deserialize(sr);
-                    case 1014:
+                    case bnType.AGENTCHARGE:
                         xml = new XmlSerializer(typeof(brAgentCharge));
                         return (brData)xml.Deserialize(sr);
-                    case 1013:
+                    case bnType.AGENTLIST:
                         xml = new XmlSerializer(typeof(brAgentList));
                         return (brData)xml.Deserialize(sr);
-                    case 1012:
+                    case bnType.AGENTREG:
                         xml = new XmlSerializer(typeof(brAgentReg));
                         return (brData)xml.Deserialize(sr);
-                    case 1011:
+                    case bnType.GSCHARGE:
                         xml = new XmlSerializer(typeof(brGsCharge));
                         return (brData)xml.Deserialize(sr);
-                    case 1010:
+                    case bnType.GSLIST:
                         xml = new XmlSerializer(typeof(brGsList));
                         return (brData)xml.Deserialize(sr);
-                    case 1009:
+                    case bnType.GSREG:
                         xml = new XmlSerializer(typeof(brGsReg));
                         return (brData)xml.Deserialize(sr);
-                    case 1015:
+                    case bnType.ADDRREG:
                         xml = new XmlSerializer(typeof(brAddrReg));
                         return (brData)xml.Deserialize(sr);
-                    case 1016:
+                    case bnType.ADDRLIST:
                         xml = new XmlSerializer(typeof(brAddrList));
                         return (brData)xml.Deserialize(sr);
-                    case 1018:
+                    case bnType.SUMMARY:
                         xml = new XmlSerializer(typeof(brSummary));
                         return (brData)xml.Deserialize(sr);
-                    case 1017:
+                    case bnType.MANINFO:
                         xml = new XmlSerializer(typeof(brManInf));
                         return (brData)xml.Deserialize(sr);
-                    case 1019:
+                    case bnType.SU:
                         xml = new XmlSerializer(typeof(brSu));
                         return (brData)xml.Deserialize(sr);
-                    case 1023:
+                    case bnType.GSASSIGN:
                         xml = new XmlSerializer(typeof(brGsAssign));
                         return (brData)xml.Deserialize(sr);
-                    case 1022:
+                    case bnType.GSCHANGE:
                         xml = new XmlSerializer(typeof(brGsChange));
                         return (brData)xml.Deserialize(sr);
-                    case 1024:
+                    case bnType.ORDSTATE:
                         xml = new XmlSerializer(typeof(brOrdState));
                         return (brData)xml.Deserialize(sr);
-                    case 1025:
+                    case bnType.REGORDER:
                         xml = new XmlSerializer(typeof(brRegOrder));
                         return (brData)xml.Deserialize(sr);
-                    case 1020:
+                    case bnType.NOTICE:
                         xml = new XmlSerializer(typeof(brNotice));
                         return (brData)xml.Deserialize(sr);
-                    case 1026:
+                    case bnType.STCHARGE:
                         xml = new XmlSerializer(typeof(brStoreCharge));
                         return (brData)xml.Deserialize(sr);
-                    case 1027:
+                    case bnType.POLICY:
                         xml = new XmlSerializer(typeof(brPolicy));
                         return (brData)xml.Deserialize(sr);
-                    case 1028:
+                    case bnType.STORESTATE:
                         xml = new XmlSerializer(typeof(brStoreState));
                         return (brData)xml.Deserialize(sr);
-                    case 1030:
+                    case bnType.ADDRDEL:
                         xml = new XmlSerializer(typeof(brAddrDel));
                         return (brData)xml.Deserialize(sr);
-                    case 1031:
+                    case bnType.ASKSHARE:
                         xml = new XmlSerializer(typeof(brAskShare));
                         return (brData)xml.Deserialize(sr);
-                    case 1032:
+                    case bnType.ALLOWSHARE:
                         xml = new XmlSerializer(typeof(brAllowShare));
                         return (brData)xml.Deserialize(sr);
-                    case 1033:
+                    case bnType.SHAREFIN:
                         xml = new XmlSerializer(typeof(brShareFin));
                         return (brData)xml.Deserialize(sr);
-                    case 1004:
+                    case bnType.CANCEL:
                         xml = new XmlSerializer(typeof(brCancel));
                         return (brData)xml.Deserialize(sr);
-                    case 1035:
+                    case bnType.STOREADDR:
                         xml = new XmlSerializer(typeof(brStoreAddr));
                         return (brData)xml.Deserialize(sr);
-                    case 1040:
+                    case bnType.AGENTDEL:
                         xml = new XmlSerializer(typeof(brAgentDel));
                         return (brData)xml.Deserialize(sr);
-                    case 1041:
+                    case bnType.GSDEL:
                         xml = new XmlSerializer(typeof(brGsDel));
                         return (brData)xml.Deserialize(sr);
-                    case 1042:
+                    case bnType.STOREDEL:
                         xml = new XmlSerializer(typeof(brStoreDel));
                         return (brData)xml.Deserialize(sr);
-                    case 1043:
+                    case bnType.NOTICELIST:
                         xml = new XmlSerializer(typeof(brNoticeList));
                         return (brData)xml.Deserialize(sr);
-                    case 1044:
+                    case bnType.OFMSG:
                         xml = new XmlSerializer(typeof(brOfMsg));
                         return (brData)xml.Deserialize(sr);
-                    case 1045:
+                    case bnType.ANSWER:
                         xml = new XmlSerializer(typeof(brAnswer));
                         return (brData)xml.Deserialize(sr);
-                    case 1046:
+                    case bnType.IESUMMARY:
                         xml = new XmlSerializer(typeof(brIeSum));
                         return (brData)xml.Deserialize(sr);
-                    case 1047:
+                    case bnType.IEGSREQ:
                     // Both 1047 and 1048 parse as brIe, so the dataType value inside the result
                     // tells the caller which of the two it was.
-                    case 1048:
+                    case bnType.IESTOREREQ:
                         xml = new XmlSerializer(typeof(brIe));
                         return (brData)xml.Deserialize(sr);
-                    case 1049:
+                    case bnType.PW:
                         xml = new XmlSerializer(typeof(brPw));
                         return (brData)xml.Deserialize(sr);
-                    case 1052:
+                    case bnType.ALIVE:
                         xml = new XmlSerializer(typeof(brAlive));
                         return (brData)xml.Deserialize(sr);
-                    case 1054:
+                    case bnType.PPAYGET:
                         xml = new XmlSerializer(typeof(brGetPpay));
                         return (brData)xml.Deserialize(sr);
-                    case 1053:
+                    case bnType.PPAYSET:
                         xml = new XmlSerializer(typeof(brSetPpay));
                         return (brData)xml.Deserialize(sr);
-                    case 1055:
+                    case bnType.SETBIZ:
                         xml = new XmlSerializer(typeof(brSetBizInfo));
                         return (brData)xml.Deserialize(sr);
-                    case 1051:
+                    case bnType.GSTPAY:
                         xml = new XmlSerializer(typeof(brGstPay));
                         return (brData)xml.Deserialize(sr);
-                    case 1056:
+                    case bnType.GSSTATE:
                         xml = new XmlSerializer(typeof(brGsState));
                         return (brData)xml.Deserialize(sr);
-                    case 1057:
+                    case bnType.STCONSTATE:
                         xml = new XmlSerializer(typeof(brStConState));
                         return (brData)xml.Deserialize(sr);
-                    case 1058:
+                    case bnType.STORECARRIER:
                         xml = new XmlSerializer(typeof(brStoreCarrier));
                         return (brData)xml.Deserialize(sr);
-                    case 1064:
+                    case bnType.PREPAYLIST:
                         xml = new XmlSerializer(typeof(brPrepayList));
                         return (brData)xml.Deserialize(sr);
-                    case 1059:
+                    case bnType.PICKUP:
                         xml = new XmlSerializer(typeof(brPickup));
                         return (brData)xml.Deserialize(sr);
-                    case 1061:
+                    case bnType.CFG:
                         xml = new XmlSerializer(typeof(brCfg));
                         return (brData)xml.Deserialize(sr);
-                    case 1065:
+                    case bnType.DISTPAY:
                         xml = new XmlSerializer(typeof(brDistPay));
                         return (brData)xml.Deserialize(sr);
-                    case 1066:
+                    case bnType.ZIPSEARCH:
                         xml = new XmlSerializer(typeof(brZipSearch));
                         return (brData)xml.Deserialize(sr);
-                    case 1071:
+                    case bnType.ZIPSEARCH2:
                         xml = new XmlSerializer(typeof(brZipSearch2));
                         return (brData)xml.Deserialize(sr);
-                    case 1067:
+                    case bnType.STOREAREA:
                         xml = new XmlSerializer(typeof(brStoreArea));
                         return (brData)xml.Deserialize(sr);
-                    case 1068:
+                    case bnType.CRLOC:
                         xml = new XmlSerializer(typeof(brCrLoc));
                         return (brData)xml.Deserialize(sr);
-                    case 1070:
+                    case bnType.GSASSIGNCANCEL:
                         xml = new XmlSerializer(typeof(brGsAssignCancel));
                         return (brData)xml.Deserialize(sr);
-                    case 1072:
+                    case bnType.CRMSG:
                         xml = new XmlSerializer(typeof(brCrMsg));
                         return (brData)xml.Deserialize(sr);
-                    case 1073:
+                    case bnType.DISTPAYGROUP:
                         xml = new XmlSerializer(typeof(brDistPayGroup));
                         return (brData)xml.Deserialize(sr);
-                    case 1075:
+                    case bnType.CMSTORE:
                         xml = new XmlSerializer(typeof(brCmStore));
                         return (brData)xml.Deserialize(sr);
-                    case 1076:
+                    case bnType.HELPERLIST:
                         xml = new XmlSerializer(typeof(brHelper));
                         return (brData)xml.Deserialize(sr);
-                    case 1077:
+                    case bnType.SHAREESTM:
                         xml = new XmlSerializer(typeof(brShEstm));
                         return (brData)xml.Deserialize(sr);
 
-                    case 1079:
+                    case bnType.SHARESTATE:
                         xml = new XmlSerializer(typeof(brShareState));
                         return (brData)xml.Deserialize(sr);
-                    case 1080:
+                    case bnType.SHARELIST:
                         xml = new XmlSerializer(typeof(brShareList));
                         return (brData)xml.Deserialize(sr);
-                    case 1081:
+                    case bnType.IFMMSG:
                         xml = new XmlSerializer(typeof(brIfmMsg));
                         return (brData)xml.Deserialize(sr);
-                    case 1082:
+                    case bnType.EDITCALL:
                         xml = new XmlSerializer(typeof(brEditCall));
                         return (brData)xml.Deserialize(sr);
-                    case 1083:
+                    case bnType.OVERAREA:
                         xml = new XmlSerializer(typeof(brOverArea));
                         return (brData)xml.Deserialize(sr);
-                    case 1084:
+                    case bnType.OVERAREAGROUP:
                         xml = new XmlSerializer(typeof(brOverAreaGroup));
                         return (brData)xml.Deserialize(sr);
-                    case 1095:
+                    case bnType.OVERAREAGROUP2:
                         xml = new XmlSerializer(typeof(brOverAreaGroup2));
                         return (brData)xml.Deserialize(sr);
                     
-                    case 1086:
+                    case bnType.ZIPSEARCHEX:
                         xml = new XmlSerializer(typeof(brZipSearchEx));
                         return (brData)xml.Deserialize(sr);
-                    case 1087:
+                    case bnType.LOOKUP:
                         xml = new XmlSerializer(typeof(brLookup));
                         return (brData)xml.Deserialize(sr);
-                    case 1088:
+                    case bnType.EDITREQ:
                         xml = new XmlSerializer(typeof(brEditReq));
                         return (brData)xml.Deserialize(sr);
 
-                    case 1089:
+                    case bnType.ESTMSALARY:
                         xml = new XmlSerializer(typeof(brEstmSalary));
                         return (brData)xml.Deserialize(sr);
-                    case 1090:
+                    case bnType.ESTMPREPAY:
                         xml = new XmlSerializer(typeof(brEstmPrepay));
                         return (brData)xml.Deserialize(sr);
-                    case 1091:
+                    case bnType.ESTMORDLIST:
                         xml = new XmlSerializer(typeof(brEstmOrdlist));
                         return (brData)xml.Deserialize(sr);
-                    case 1092:
+                    case bnType.ESTMSALARYINOUT:
                         xml = new XmlSerializer(typeof(brEstmSalaryInOut));
                         return (brData)xml.Deserialize(sr);
-                    case 1034:
+                    case bnType.ESTM:
                     // 1034 and 1093 share brEstm. The caller must check dataType on the result to
                     // tell them apart.
-                    case 1093:
+                    case bnType.ESTM2:
                         xml = new XmlSerializer(typeof(brEstm));
                         return (brData)xml.Deserialize(sr);
 
-                    case 1097:
+                    case bnType.NOTICEDEL:
                         xml = new XmlSerializer(typeof(brNoticeDel));
                         return (brData)xml.Deserialize(sr);
-                    case 1098:
+                    case bnType.CALLSTOP:
                         xml = new XmlSerializer(typeof(brCallStop));
                         return (brData)xml.Deserialize(sr);
-                    case 1099:
+                    case bnType.ESTM3:
                         xml = new XmlSerializer(typeof(brEstm3));
                         return (brData)xml.Deserialize(sr);
                     
