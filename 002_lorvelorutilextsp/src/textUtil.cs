@@ -20,13 +20,13 @@ namespace lorvelor.util.extsp
         }
 
         /// <summary>
-        /// Returns the index in line where the match starts, or -1. orginalLength is how many
+        /// Returns the index in line where the match starts, or -1. originalLength is how many
         /// characters of line the match spans, blanks included. For example, searching "TOTAL" in
-        /// "T O TAL" returns 0 with orginalLength 7.
+        /// "T O TAL" returns 0 with originalLength 7.
         /// </summary>
-        public static int lineContains(string search, string line, bool ignoreBlank, out int orginalLength)
+        public static int lineContains(string search, string line, bool ignoreBlank, out int originalLength)
         {
-            orginalLength = 0;
+            originalLength = 0;
 
             // In this branch line must not be null, because it is indexed directly. Blanks inside
             // search are skipped too, so a search of two words still matches.
@@ -40,7 +40,7 @@ namespace lorvelor.util.extsp
                     // ignores case only for the rest.
                     if (line[i] == search[0])
                     {
-                        string txt = getWordWithoutBlank(line, i, search.Length, out tempPos, out orginalLength);
+                        string txt = getWordWithoutBlank(line, i, search.Length, out tempPos, out originalLength);
                         // A null txt, from blanks only, never compares equal, so the scan goes on.
                         if (string.Compare(txt, search, true) == 0)
                         {
@@ -53,7 +53,7 @@ namespace lorvelor.util.extsp
             {
                 // Without blank skipping the matched span is just the search length, and the match
                 // is case-sensitive.
-                orginalLength = search.Length;
+                originalLength = search.Length;
                 if (line != null && line.Length > 0)
                 {
                     return line.IndexOf(search);
@@ -63,15 +63,15 @@ namespace lorvelor.util.extsp
         }
 
         /// <summary>
-        /// Collects up to wordLength non-blank characters from pos. orginalLength counts every
+        /// Collects up to wordLength non-blank characters from pos. originalLength counts every
         /// character passed over, blanks included. Returns null when only blanks remain.
         /// </summary>
-        private static string getWordWithoutBlank(string v, int pos, int wordLength, out int startPos, out int orginalLength)
+        private static string getWordWithoutBlank(string v, int pos, int wordLength, out int startPos, out int originalLength)
         {
 			Trace.WriteLine(v);
             string txt = "";
             int cnt = 0;
-            orginalLength = 0;
+            originalLength = 0;
             startPos = -1;
             for (int i = pos; i < v.Length; i++)
             {
@@ -84,7 +84,7 @@ namespace lorvelor.util.extsp
                         startPos = i;
                     }
                 }
-                orginalLength++;
+                originalLength++;
 
                 if (cnt == wordLength)
                 {
@@ -309,21 +309,21 @@ namespace lorvelor.util.extsp
             {
                 string output = "";
 				string fixedV = fixEmptyChar(v);
-                string [] splited = fixedV.Split(' ');
-                if (splited != null && splited.Length > 0)
+                string [] words = fixedV.Split(' ');
+                if (words != null && words.Length > 0)
                 {
-                    output = splited[0];
-                    for (int i = 1; i < splited.Length; i++)
+                    output = words[0];
+                    for (int i = 1; i < words.Length; i++)
                     {
                         // A repeat is found when the words from i to the end equal everything
                         // collected so far. In "A B A B", at i=2 the rest "A B" equals "A B".
-                        if (output == merge(splited, i, " "))
+                        if (output == merge(words, i, " "))
                         {
                             return output;
                         }
                         else
                         {
-                            output += " " + splited[i];
+                            output += " " + words[i];
                         }
                     }
                 }
@@ -343,7 +343,7 @@ namespace lorvelor.util.extsp
 			return str;
 		}
 
-        private static string merge(string[] strarr, int start, string delimeter)
+        private static string merge(string[] strarr, int start, string delimiter)
         {
             // Returns null when start is outside the array.
             if (strarr != null && strarr.Length > 0 && start < strarr.Length)
@@ -351,7 +351,7 @@ namespace lorvelor.util.extsp
                 string output = strarr[start];
                 for (int i = start+1; i < strarr.Length; i++)
                 {
-                    output += delimeter + strarr[i];
+                    output += delimiter + strarr[i];
                 }
                 return output;
             }
