@@ -346,8 +346,7 @@ namespace lorvelor.util.extsp
         {
             if (data != null && data.Length > 0)
             {
-                string _data = data;
-                string[] _lines = _data.Split(new char[] { '\n' });
+                string[] _lines = data.Split(new char[] { '\n' });
 
                 int _receiptStart = -1;
                 for (int _i = 0; _i < _lines.Length; _i++)
@@ -471,9 +470,7 @@ namespace lorvelor.util.extsp
         {
             if (data != null && data.Length > 0)
             {
-                string _data = data;
-
-                string[] _lines = _data.Split(new char[] { '\n' });
+                string[] _lines = data.Split(new char[] { '\n' });
 
                 int _receiptStart = -1;
                 for (int _i = 0; _i < _lines.Length; _i++)
@@ -960,9 +957,7 @@ namespace lorvelor.util.extsp
         {
             if (data != null && data.Length > 0)
             {
-                string _data = data;
-
-                string[] _lines = _data.Split(new char[] { '\n' });
+                string[] _lines = data.Split(new char[] { '\n' });
 
                 int _receiptStart = -1;
                 for (int _i = 0; _i < _lines.Length; _i++)

@@ -150,9 +150,7 @@ namespace lorvelor.util.extsp
             // A null or empty line never matches, even for an empty search string.
             if(line != null && line.Length > 0)
             {
-                int index = line.IndexOf(search);
-
-                return index;
+                return line.IndexOf(search);
             }
 
             return -1;
