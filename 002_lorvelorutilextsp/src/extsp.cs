@@ -1292,7 +1292,7 @@ namespace lorvelor.util.extsp
                                     {
                                         // Only the exact value "Y" sets the flag; any other value,
                                         // including null, clears it again.
-                                        _rtn.Card = _c.Value == "Y" ? true : false;
+                                        _rtn.Card = _c.Value == "Y";
 
                                         break;
                                     }
@@ -1313,7 +1313,7 @@ namespace lorvelor.util.extsp
                                     }
                                 case rcptField.prepay:
                                     {
-                                        _rtn.Prepay = _c.Value == "Y" ? true : false;
+                                        _rtn.Prepay = _c.Value == "Y";
                                         break;
                                     }
                             }
