@@ -18,16 +18,5 @@ namespace sn.srv{
 			mState = state;
 		}
 	}
-	//use to let 'order' be completed(canceled or done).
-	[Serializable]public class snCancelOrder:snData{
-		public int mOrder;
-		public snCancelOrder(){
-			dataType = 12;
-		}
-		public snCancelOrder(int order){
-			dataType = 12;
-			mOrder = order;
-		}
-	}
 
 }

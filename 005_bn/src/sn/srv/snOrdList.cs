@@ -1,0 +1,12 @@
+using System;
+
+namespace sn.srv
+{
+	[Serializable]
+	public class snOrdList : snData
+	{
+		public snOrdList() {
+			dataType = snType.SND_OLIST;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using alrimex.com;
+
+namespace sn.srv
+{
+	[Serializable]
+	public class srCrMsg : srData
+	{
+		public const int TYPE = 29;
+		public int							mOrder;
+		public crMsg						mMsg;
+
+		public srCrMsg() {
+			dataType = snType.CR_MSG;
+		}
+		public srCrMsg(int order, crMsg msg) {
+			dataType = snType.CR_MSG;
+			mOrder = order;
+			mMsg = msg;
+		}
+	}
+}
