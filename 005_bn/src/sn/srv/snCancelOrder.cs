@@ -4,10 +4,10 @@ namespace sn.srv{
 	[Serializable]public class snCancelOrder:snData{
 		public int mOrder;
 		public snCancelOrder(){
-			dataType = 12;
+			dataType = snType.CANCELORDER;
 		}
 		public snCancelOrder(int order){
-			dataType = 12;
+			dataType = snType.CANCELORDER;
 			mOrder = order;
 		}
 	}

@@ -67,7 +67,7 @@ namespace sn.srv
     {
         public snAlive()
         {
-            dataType = 22;
+            dataType = snType.ALIVE;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace sn.srv
         /// </summary>
         public List<editItem> mItems;
 
-        public snEditCall() : base() { dataType = 35; }
+        public snEditCall() : base() { dataType = snType.EDITCALL; }
 
         public void add(editItem itm)
         {

@@ -13,12 +13,12 @@ namespace sn.srv
 
 		public snNddrLook()
 		{
-			dataType = 32;
+			dataType = snType.NEWADDRLOOK;
 		}
 
 		public snNddrLook (string search)
 		{
-			dataType = 32;
+			dataType = snType.NEWADDRLOOK;
 			mSearch = search;
 		}
 	}

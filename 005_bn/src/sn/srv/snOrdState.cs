@@ -10,10 +10,10 @@ namespace sn.srv{
 		/// type.
 		/// </summary>
 		public snOrdState(){
-			dataType = 9;
+			dataType = snType.ORDSTATE;
 		}
 		public snOrdState(int orderSeq,alrimex.com.changeState state){
-			dataType = 9;
+			dataType = snType.ORDSTATE;
 			mOrder = orderSeq;
 			mState = state;
 		}

@@ -7,7 +7,7 @@ namespace sn.srv {
 
     public snStoreArea() {
       // Data type 24 in the sn numbering, which is separate from the 1000-range bn codes.
-      dataType = 24;
+      dataType = snType.STOREAREA;
     }
   }
 }

@@ -12,7 +12,7 @@ namespace sn.srv
 	{
 		public srAddr (string search)
 		{
-			dataType = 6;
+			dataType = snType.ADDR;
 			mSearch = search;
 		}
 
@@ -47,7 +47,7 @@ namespace sn.srv
 		}
 		public srAddr()
 		{
-			dataType = 6;
+			dataType = snType.ADDR;
 		}
 	}
 }

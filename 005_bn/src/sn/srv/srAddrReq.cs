@@ -15,6 +15,6 @@ namespace sn.srv
         /// <summary>
         /// No fields are set here, so callers fill them after construction; type 11.
         /// </summary>
-        public srAddrReq() : base() { dataType = 11; }
+        public srAddrReq() : base() { dataType = snType.ADDRREQ; }
     }
 }

@@ -8,6 +8,6 @@ namespace sn.srv
         /// <summary>
         /// Carries no fields; only type code 22 identifies it.
         /// </summary>
-        public srAlive() : base() { dataType = 22; }
+        public srAlive() : base() { dataType = snType.ALIVE; }
     }
 }

@@ -12,12 +12,12 @@ namespace sn.srv
 
         public srCallStat()
         {
-            dataType = 30;
+            dataType = snType.CALLSTAT;
         }
 
         public srCallStat(int newcall)
         {
-            dataType = 30;
+            dataType = snType.CALLSTAT;
             this.mNewCall = newcall;
         }
     }

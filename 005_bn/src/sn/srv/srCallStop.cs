@@ -15,12 +15,12 @@ namespace sn.srv
 		public srCallStop()
 		{
       // Both constructors set reply code 43 so that a deserialized copy keeps it.
-      dataType = 43;
+      dataType = snType.CALLSTOP;
 		}
 
 		//
 		public srCallStop(bool stop,string msg) {
-      dataType = 43;
+      dataType = snType.CALLSTOP;
       mStop = stop;
       mMsg = msg;
 		}

@@ -13,13 +13,13 @@ namespace sn.srv
         public string mMsg;
         public int mRemain;
 
-        public srCashProcAnswer() : base() { dataType = 42; }
+        public srCashProcAnswer() : base() { dataType = snType.CASHPROCANSWER; }
         /// <summary>
         /// remain comes before msg in the arguments, unlike the field order; type code 42.
         /// </summary>
         public srCashProcAnswer(int ordSeq, int much, bool allow, bool suc, int remain, string msg) : base()
         {
-            dataType = 42;
+            dataType = snType.CASHPROCANSWER;
             mOrd = ordSeq;
             mSuc = suc;
             mMsg = msg;

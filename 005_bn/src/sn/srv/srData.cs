@@ -49,122 +49,122 @@ namespace sn.srv
                 // null.
                 switch (type)
                 {
-                    case 1:
+                    case snType.LOGIN:
                         // The root element name has to match what this class serializes to, or
                         // Deserialize throws and the catch returns null.
                         xml = new XmlSerializer(typeof(srLogin));
                         return (srData)xml.Deserialize(sr);
-                    case 2:
+                    case snType.NEW:
                         xml = new XmlSerializer(typeof(srNew));
                         return (srData)xml.Deserialize(sr);
-                    case 6:
+                    case snType.ADDR:
                         xml = new XmlSerializer(typeof(srAddr));
                         return (srData)xml.Deserialize(sr);
-                    case 7:
+                    case snType.ORDLIST:
                         xml = new XmlSerializer(typeof(srOrdList));
                         return (srData)xml.Deserialize(sr);
-                    case 3:
+                    case snType.ASSIGN:
                         xml = new XmlSerializer(typeof(srAssign));
                         return (srData)xml.Deserialize(sr);
-                    case 4:
+                    case snType.DONE:
                         xml = new XmlSerializer(typeof(srDone));
                         return (srData)xml.Deserialize(sr);
-                    case 9:
+                    case snType.ORDSTATE:
                         xml = new XmlSerializer(typeof(srOrdState));
                         return (srData)xml.Deserialize(sr);
-                    case 8:
+                    case snType.NOTICE:
                         xml = new XmlSerializer(typeof(srNotice));
                         return (srData)xml.Deserialize(sr);
-                    case 10:
+                    case snType.SELADDR:
                         xml = new XmlSerializer(typeof(srSelAddr));
                         return (srData)xml.Deserialize(sr);
-                    case 11:
+                    case snType.ADDRREQ:
                         xml = new XmlSerializer(typeof(srAddrReq));
                         return (srData)xml.Deserialize(sr);
-                    case 13:
+                    case snType.OFFICESTATE:
                         xml = new XmlSerializer(typeof(srOfficeState));
                         return (srData)xml.Deserialize(sr);
-                    case 14:
+                    case snType.STOREINF:
                         xml = new XmlSerializer(typeof(srStoreInf));
                         return (srData)xml.Deserialize(sr);
-                    case 15:
+                    case snType.POLICY:
                         xml = new XmlSerializer(typeof(srPolicy));
                         return (srData)xml.Deserialize(sr);
-                    case 16:
+                    case snType.ESTMORD:
                         xml = new XmlSerializer(typeof(srEstmOrd));
                         return (srData)xml.Deserialize(sr);
-                    case 17:
+                    case snType.ESTMPAY:
                         xml = new XmlSerializer(typeof(srEstmPay));
                         return (srData)xml.Deserialize(sr);
-                    case 18:
+                    case snType.IEREG:
                         xml = new XmlSerializer(typeof(srIe));
                         return (srData)xml.Deserialize(sr);
-                    case 19:
+                    case snType.PW:
                         xml = new XmlSerializer(typeof(srPw));
                         return (srData)xml.Deserialize(sr);
-                    case 20:
+                    case snType.GSTPAY:
                         xml = new XmlSerializer(typeof(srGstPay));
                         return (srData)xml.Deserialize(sr);
-                    case 22:
+                    case snType.ALIVE:
                         xml = new XmlSerializer(typeof(srAlive));
                         return (srData)xml.Deserialize(sr);
-                    case 23:
+                    case snType.REMAIN:
                         xml = new XmlSerializer(typeof(srRemain));
                         return (srData)xml.Deserialize(sr);
-                    case 24:
+                    case snType.STOREAREA:
                         xml = new XmlSerializer(typeof(srStoreArea));
                         return (srData)xml.Deserialize(sr);
-                    case 25:
+                    case snType.CFG:
                         xml = new XmlSerializer(typeof(srCfg));
                         return (srData)xml.Deserialize(sr);
-                    case 29:
+                    case snType.CRMSG:
                         xml = new XmlSerializer(typeof(srCrMsg));
                         return (srData)xml.Deserialize(sr);
-                    case 30:
+                    case snType.CALLSTAT:
                         xml = new XmlSerializer(typeof(srCallStat));
                         return (srData)xml.Deserialize(sr);
-                    case 31:
+                    case snType.STATEINFO:
                         xml = new XmlSerializer(typeof(srStateInfo));
                         return (srData)xml.Deserialize(sr);
-                    case 32:
+                    case snType.NEWADDRLOOK:
                         xml = new XmlSerializer(typeof(srNddrLook));
                         return (srData)xml.Deserialize(sr);
-                    case 33:
+                    case snType.PICKUP:
                         xml = new XmlSerializer(typeof(srPickup));
                         return (srData)xml.Deserialize(sr);
-                    case 34:
+                    case snType.ESTMBENEFIT:
                         xml = new XmlSerializer(typeof(srEstmBenefit));
                         return (srData)xml.Deserialize(sr);
-                    case 35:
+                    case snType.EDITCALL:
                         xml = new XmlSerializer(typeof(srEditCall));
                         return (srData)xml.Deserialize(sr);
-                    case 36:
+                    case snType.OVERAREA:
                         xml = new XmlSerializer(typeof(srOverArea));
                         return (srData)xml.Deserialize(sr);
                     // Code 39 is placed next to 36, but srOverArea and srOverArea2 are separate
                     // classes with separate codes.
-                    case 39:
+                    case snType.OVERAREA2:
                         xml = new XmlSerializer(typeof(srOverArea2));
                         return (srData)xml.Deserialize(sr);
-                    case 37:
+                    case snType.EDITREQ:
                         xml = new XmlSerializer(typeof(srEditReq));
                         return (srData)xml.Deserialize(sr);
-                    case 40:
+                    case snType.CASHPROC:
                         xml = new XmlSerializer(typeof(srCashProc));
                         return (srData)xml.Deserialize(sr);
-                    case 41:
+                    case snType.CASHPROCASK:
                         xml = new XmlSerializer(typeof(srCashProcAsk));
                         return (srData)xml.Deserialize(sr);
-                    case 42:
+                    case snType.CASHPROCANSWER:
                         xml = new XmlSerializer(typeof(srCashProcAnswer));
                         return (srData)xml.Deserialize(sr);
-                    case 43:
+                    case snType.CALLSTOP:
                         xml = new XmlSerializer(typeof(srCallStop));
                         return (srData)xml.Deserialize(sr);
-                    case 44:
+                    case snType.USAGEAGREE:
                         xml = new XmlSerializer(typeof(srUsageAgree));
                         return (srData)xml.Deserialize(sr);
-                    case 1000:
+                    case snType.MHMSG:
                         xml = new XmlSerializer(typeof(srMhMsg));
                         return (srData)xml.Deserialize(sr);
                 }
@@ -269,12 +269,12 @@ namespace sn.srv
         /// </summary>
         public srCashProc()
         {
-            dataType = 40;
+            dataType = snType.CASHPROC;
         }
 
         public srCashProc(int ordSeq, int gsCash, int storeCash, bool suc, string msg, string crName, string to, int remain)
         {
-            dataType = 40;
+            dataType = snType.CASHPROC;
             mOrd = ordSeq;
             mGsCash = gsCash;
             mStoreCash = storeCash;

@@ -12,9 +12,9 @@ namespace sn.srv
         public srDone(ordInf doneOrder) : base()
         {
             // Type code 4 in both constructors; the order may be null.
-            dataType = 4;
+            dataType = snType.DONE;
             mOrder = doneOrder;
         }
-        public srDone() : base() { dataType = 4; }
+        public srDone() : base() { dataType = snType.DONE; }
     }
 }

@@ -15,12 +15,12 @@ namespace sn.srv
 
 		public srEditCall()
 		{
-			dataType = 35;
+			dataType = snType.EDITCALL;
 		}
 
 		public srEditCall(List<editItem> itms)
 		{
-			dataType = 35;
+			dataType = snType.EDITCALL;
 			mItems = itms;
 		}
 

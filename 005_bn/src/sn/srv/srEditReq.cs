@@ -12,10 +12,10 @@ namespace sn.srv{
         /// dataType 37 as the full constructor.
         /// </summary>
         public srEditReq(){
-            dataType = 37;
+            dataType = snType.EDITREQ;
         }
         public srEditReq(bool suc, string msg, ordInf o, int ordSeq){
-            dataType = 37;
+            dataType = snType.EDITREQ;
             mSuc = suc;
             mMsg = msg;
             mNew = o;

@@ -15,7 +15,7 @@ namespace sn.srv{
 		public List<estmPay> mItem = new List<estmPay>();
 
         public srEstmPay(){
-            dataType = 17;
+            dataType = snType.ESTMPAY;
         }
 	}
 }

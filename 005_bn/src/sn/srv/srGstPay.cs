@@ -17,11 +17,11 @@ namespace sn.srv
 
 		public srGstPay()
 		{
-			dataType = 20;
+			dataType = snType.GSTPAY;
 		}
 		public srGstPay(payState stat, int order, string tel, int price)
 		{
-			dataType = 20;
+			dataType = snType.GSTPAY;
 			Stat = stat;
 			Ord = order;
 			mTel = tel;

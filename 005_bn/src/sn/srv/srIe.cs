@@ -16,7 +16,7 @@ namespace sn.srv
 
 		public srIe()
 		{
-			dataType = 18;
+			dataType = snType.IEREG;
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace sn.srv {
 				public srLogin( bool suc, String token, String name, String time,  bool mobilePay, bool cardPay, bool prePay ,string howToDist){
 				  // Login reply code 1. Seq and OfficeName are not set by either constructor and
 				  // stay null unless assigned.
-				  dataType = 1;
+				  dataType = snType.LOGIN;
 				  Result = suc;
           Token = token;
           Name = name;
@@ -33,7 +33,7 @@ namespace sn.srv {
 				}
 				//
 				public srLogin() {
-				  dataType = 1;
+				  dataType = snType.LOGIN;
 				}
 		}
 }

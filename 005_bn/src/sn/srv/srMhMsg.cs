@@ -66,7 +66,7 @@ namespace sn.srv
 
         public srMhMsg()
 	    {
-            dataType = 1000;
+            dataType = snType.MHMSG;
 	    }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace sn.srv
         /// </summary>
         public srMhMsg(string msg,alrimex.com.cli.externalDest extDest,string b2b)
         {
-            dataType = 1000;
+            dataType = snType.MHMSG;
 
             this.mData = msg;
             this.mExtDest=extDest;

@@ -25,12 +25,12 @@ namespace sn.srv {
     //
     public srNotice(int page) {
       // Reply code 8. mPage defaults to 1 and mAlarm to false unless set.
-      dataType = 8;
+      dataType = snType.NOTICE;
       mPage = page;
     }
     //
     public srNotice(bool alaram) {
-      dataType = 8;
+      dataType = snType.NOTICE;
       mAlarm = alaram;
     }
     //
@@ -52,7 +52,7 @@ namespace sn.srv {
     }
     //
     public srNotice() {
-      dataType = 8;
+      dataType = snType.NOTICE;
     }
   }
 }

@@ -14,12 +14,12 @@ namespace sn.srv
 
 		public srOfficeState ()
 		{
-			dataType = 13;
+			dataType = snType.OFFICESTATE;
 		}
 
 		public srOfficeState (officeState state, int ofcDelay)
 		{
-			dataType = 13;
+			dataType = snType.OFFICESTATE;
 			mState = state;
 			mOfcDelay = ofcDelay;
 		}

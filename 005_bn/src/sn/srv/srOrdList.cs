@@ -18,7 +18,7 @@ namespace sn.srv
 
 		public srOrdList ()
 		{
-			dataType = 7;
+			dataType = snType.ORDLIST;
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace sn.srv
         /// Null until the first add, so check hasItem() instead of reading the list directly.
         /// </summary>
         public List<overAreaGroup> mGroup;
-        public srOverArea2() : base() { dataType = 39; }
+        public srOverArea2() : base() { dataType = snType.OVERAREA2; }
         public void add(overAreaGroup oa)
         {
             if (mGroup == null)

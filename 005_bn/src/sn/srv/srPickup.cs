@@ -9,13 +9,13 @@ namespace sn.srv
         public int mOrd;
         public string mPickupTime;
 
-        public srPickup() : base() { dataType = 33; }
+        public srPickup() : base() { dataType = snType.PICKUP; }
         /// <summary>
         /// The pickup time is kept as a string, not parsed; type 33.
         /// </summary>
         public srPickup(int ordSeq, string pickupTime) : base()
         {
-            dataType = 33;
+            dataType = snType.PICKUP;
             mOrd = ordSeq;
             mPickupTime = pickupTime;
         }

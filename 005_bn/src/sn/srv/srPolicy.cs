@@ -22,7 +22,7 @@ namespace sn.srv {
         public srPolicy(int start, int end, int night, bool callStop, string callStopMsg, int overPay, int overPayPs)
             : base()
         {
-            dataType = 15;
+            dataType = snType.POLICY;
 
             mStart = start;
             mEnd = end;
@@ -32,6 +32,6 @@ namespace sn.srv {
             mOverPay = overPay;
             mOverPayPS = overPayPs;
         }
-        public srPolicy() { dataType = 15; }
+        public srPolicy() { dataType = snType.POLICY; }
     }
 }

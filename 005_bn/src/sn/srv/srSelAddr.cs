@@ -12,7 +12,7 @@ namespace sn.srv {
     //
     public srSelAddr() {
       // Reply code 10. The address list starts empty, never null.
-      dataType = 10;
+      dataType = snType.SELADDR;
     }
   }
 }

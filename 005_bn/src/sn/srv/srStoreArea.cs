@@ -17,12 +17,12 @@ namespace sn.srv
 
 		public srStoreArea ()
 		{
-			dataType = 24;
+			dataType = snType.STOREAREA;
 		}
 
 		public srStoreArea (string storeAddr, string storeaddr2)
 		{
-			dataType = 24;
+			dataType = snType.STOREAREA;
 			mStoreAddr1 = storeAddr;
 			mStoreAddr2 = storeaddr2;
 		}
