@@ -251,9 +251,9 @@ public class brClientxx{
 	/// </summary>
 	public bool writeUTF8(String data){
 		try{
-			UTF8Encoding U8EcondingWithOutPreamble=new UTF8Encoding(false);
+			UTF8Encoding utf8WithoutPreamble=new UTF8Encoding(false);
 			
-			byte[] temp=U8EcondingWithOutPreamble.GetBytes(data);
+			byte[] temp=utf8WithoutPreamble.GetBytes(data);
 			
 
 			if( mSocket!=null){

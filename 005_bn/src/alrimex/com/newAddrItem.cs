@@ -25,12 +25,12 @@ namespace alrimex.com
 				{
 				}
 				//
-				public newAddrItem(string sido,string sigun,string ubmeon,string  DongRi,int pay,bool isDoro) 
+				public newAddrItem(string sido,string sigun,string ubmeon,string  dongRi,int pay,bool isDoro) 
 				{	
 						mSiDo = sido;
 						mSiGun = sigun;
 						mUbMeon = ubmeon;
-						mDongRi = DongRi;
+						mDongRi = dongRi;
 						mPay = pay;
 						mIsDoro = isDoro;
 				}

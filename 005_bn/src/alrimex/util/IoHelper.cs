@@ -60,7 +60,7 @@ namespace alrimex.util {
 				    return false;
 				}
 				//
-				public static bool writeFile(String path,String s,Encoding ed) {
+				public static bool writeFile(String path,String s,Encoding encoding) {
 				    //
 				    if (s!=null) {
 				      //
@@ -69,7 +69,7 @@ namespace alrimex.util {
 				      // saveFile.
 				      System.IO.FileStream stream = file.Open(FileMode.Create, FileAccess.Write);
 				        if (stream != null) {
-				          StreamWriter writer =  new  System.IO.StreamWriter(stream, ed);
+				          StreamWriter writer =  new  System.IO.StreamWriter(stream, encoding);
 				          if (writer!=null) {
 				            writer.Write(s);
 				            writer.Close();

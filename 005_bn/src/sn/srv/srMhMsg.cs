@@ -168,14 +168,14 @@ namespace sn.srv
         /// order decides ties. It returns null with noarea when nothing matches or the list is
         /// empty.
         /// </summary>
-        public alrimex.com.ordInf parseOrder(List<alrimex.com.gpsAddr> diveryArea, out mhTranslate translate)
+        public alrimex.com.ordInf parseOrder(List<alrimex.com.gpsAddr> deliveryArea, out mhTranslate translate)
         {
             translate = mhTranslate.noarea;
-            if (diveryArea != null && diveryArea.Count > 0)
+            if (deliveryArea != null && deliveryArea.Count > 0)
             {
-                for (int i = 0; i < diveryArea.Count; i++)
+                for (int i = 0; i < deliveryArea.Count; i++)
                 {
-                    alrimex.com.gpsAddr addr = diveryArea[i];
+                    alrimex.com.gpsAddr addr = deliveryArea[i];
                     if (this.parseAddr(addr.mSido, addr.mGugun, addr.mDong))
                     {
                         translate = mhTranslate.success;
