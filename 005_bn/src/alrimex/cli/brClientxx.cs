@@ -279,7 +279,7 @@ public class brClientxx{
 	public void onSended(IAsyncResult ar){
 		Socket s = (Socket)ar.AsyncState;
 		try{
-			int sendByte = s.EndSend(ar);
+			s.EndSend(ar);
 			lock(mSendLock){
 				if(mSend!=null)
 					mSend(true);

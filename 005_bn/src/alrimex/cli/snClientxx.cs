@@ -239,7 +239,7 @@ public class snClientxx{
 	public void onSended(IAsyncResult ar){
 		Socket s = (Socket)ar.AsyncState;
 		try{
-			int sendByte = s.EndSend(ar);
+			s.EndSend(ar);
 			lock(mLock){
 				if(mSend!=null){
 					mSend(true);

@@ -47,8 +47,7 @@ public class wAuthList{
 			fs.Serialize(writer,this,ns);
 			// The stream holds UTF-8 bytes without a preamble, so decoding the whole buffer yields
 			// plain XML text.
-			String vStrXml = System.Text.Encoding.UTF8.GetString(mo.ToArray());
-			return vStrXml;
+			return System.Text.Encoding.UTF8.GetString(mo.ToArray());
 			}catch(Exception){}
 		return null;
 		}

@@ -46,9 +46,7 @@ namespace sn.srv
 
                 xml.Serialize(writer, this, ns);
 
-                String str = Encoding.UTF8.GetString(stream.ToArray());
-
-                return str;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch (Exception e)
             {

@@ -207,9 +207,7 @@ namespace sn.srv
 
                 // The stream is read back at this point without an explicit Flush or Dispose of
                 // the writer, so the output relies on the bytes already having reached the stream.
-                String str = Encoding.UTF8.GetString(stream.ToArray());
-
-                return str;
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch (Exception e)
             {

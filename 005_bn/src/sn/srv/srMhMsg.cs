@@ -538,7 +538,7 @@ namespace sn.srv
 
         /// <summary>
         /// Turns tabs and line breaks into spaces and collapses runs of spaces, so that Split(' ')
-        /// produces no empty tokens. The address-start path at 264 only uses TrimStart, so double
+        /// produces no empty tokens. The dong-first address path only uses TrimStart, so double
         /// spaces there still give empty tokens.
         /// </summary>
         private string fixEmptyChar(string str)
