@@ -73,7 +73,7 @@ namespace alrimex.com
 						}
 				}
 				//
-				public gpsAddr toGspAddr() {
+				public gpsAddr toGpsAddr() {
 						String  s;
 						if (mIsDoro ){
   				  	  // Rebuilds the combined dong text that the gpsAddr constructor above splits,

@@ -29,9 +29,9 @@ namespace sn.srv {
       mPage = page;
     }
     //
-    public srNotice(bool alaram) {
+    public srNotice(bool alarm) {
       dataType = snType.NOTICE;
-      mAlarm = alaram;
+      mAlarm = alarm;
     }
     //
     public void add(noticeItem n) {

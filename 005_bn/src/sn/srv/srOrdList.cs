@@ -12,7 +12,7 @@ namespace sn.srv
 	{
 		public const int TYPE = 7;
 		[NonSerialized]
-		int mAddrIdx = 0;
+		int mOrdIdx = 0;
 
 		public List<ordInf> mOrd = null;
 
@@ -26,15 +26,15 @@ namespace sn.srv
 		/// </summary>
 		public ordInf next ()
 		{
-			if (mOrd != null && mOrd.Count> mAddrIdx) {
-				return mOrd [mAddrIdx++];
+			if (mOrd != null && mOrd.Count> mOrdIdx) {
+				return mOrd [mOrdIdx++];
 			}
 			return null;
 		}
 
 		public void reset ()
 		{
-			mAddrIdx = 0;
+			mOrdIdx = 0;
 		}
 	}
 }
