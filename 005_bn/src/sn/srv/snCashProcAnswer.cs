@@ -11,14 +11,14 @@ namespace sn.srv {
 		public bool mAllow;
 		public string mSource;
 		public snCashProcAnswer() : base() {
-			this.dataType = srvType.CASHPROC;
+			this.dataType = snType.CASHPROC;
 		}
 		/// <summary>
 		/// The amount comes third in the parameters but second in the fields; mAllow carries the
 		/// accept or refuse answer.
 		/// </summary>
 		public snCashProcAnswer(int ordSeq, string type, int much, int crSeq, bool allow, string source ) : base() {
-			this.dataType = srvType.CASHPROC;
+			this.dataType = snType.CASHPROC;
 			this.mOrd = ordSeq;
 			this.mMuch = much;
 			this.mCrSeq = crSeq;

@@ -12,13 +12,13 @@ namespace sn.srv {
 		public string mMsg;
 
 		public snCrMsg() : base() {
-			this.dataType = srvType.CRMSG;
+			this.dataType = snType.CRMSG;
 		}
 		/// <summary>
 		/// The order number comes first here, even though the field order is carrier then order.
 		/// </summary>
 		public snCrMsg(int order, int cr, string msg) : base() {
-			this.dataType = srvType.CRMSG;
+			this.dataType = snType.CRMSG;
 			this.mOrder = order;
 			this.mCr = cr;
 			this.mMsg = msg;

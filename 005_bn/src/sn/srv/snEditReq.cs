@@ -10,7 +10,7 @@ namespace sn.srv
 		public ordInf							mNew;
 		public snEditReq()
 		{
-			dataType = snType.EDIT_ORD;
+			dataType = snType.EDITREQ;
 		}
 		public snEditReq(ordInf o) : this()
 		{

@@ -11,7 +11,7 @@ namespace sn.srv {
 		public string mEnd;
 
 		public snEstmBenefit() : base() {
-			this.dataType = srvType.BENEFIT;
+			this.dataType = snType.ESTMBENEFIT;
 		}
 
 		/// <summary>
@@ -19,7 +19,7 @@ namespace sn.srv {
 		/// parses.
 		/// </summary>
 		public snEstmBenefit(string start, string end) : base() {
-			this.dataType = srvType.BENEFIT;
+			this.dataType = snType.ESTMBENEFIT;
 			this.mStart = start;
 			this.mEnd = end;
 		}

@@ -17,11 +17,11 @@ namespace sn.srv
 		public string						mType;		// WAIT, DONE, ALL
 
 		public snEstmPay() {
-			dataType = snType.ESTM_PAY;
+			dataType = snType.ESTMPAY;
 		}
 
 		public snEstmPay(int page, int cpp, string start, string end, string type) {
-			dataType = snType.ESTM_PAY;
+			dataType = snType.ESTMPAY;
 			mPage = page;
 			mCpp = cpp;
 			mStart = start;

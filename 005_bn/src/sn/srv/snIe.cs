@@ -12,11 +12,11 @@ namespace sn.srv
 		public string						End;
 
 		public snIe() {
-			dataType = snType.RCV_IE;
+			dataType = snType.IEREG;
 		}
 
 		public snIe(string start, string end) {
-			dataType = snType.RCV_IE;
+			dataType = snType.IEREG;
 			Start = start;
 			End = end;
 		}

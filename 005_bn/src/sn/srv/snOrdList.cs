@@ -6,7 +6,7 @@ namespace sn.srv
 	public class snOrdList : snData
 	{
 		public snOrdList() {
-			dataType = snType.SND_OLIST;
+			dataType = snType.ORDLIST;
 		}
 	}
 }

@@ -15,10 +15,10 @@ namespace sn.srv
 		public string		Tel;
 		public int				Price;
 
-		public snPpayReq() { dataType = snType.PPAY_REQ; }
+		public snPpayReq() { dataType = snType.PPAYREQ; }
 
 		public snPpayReq(int ord, string tel, int price) {
-			dataType = snType.PPAY_REQ;
+			dataType = snType.PPAYREQ;
 			Ord = ord;
 			Tel = tel;
 			Price = price;

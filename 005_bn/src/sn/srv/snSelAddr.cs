@@ -18,7 +18,7 @@ namespace sn.srv {
 		public addrType mType;
 
 		public snSelAddr() : base() {
-			this.dataType = srvType.SELADDR;
+			this.dataType = snType.SELADDR;
 		}
 	}
 //#endregion

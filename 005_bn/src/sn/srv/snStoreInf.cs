@@ -22,7 +22,7 @@ namespace sn.srv {
 		/// current value.
 		/// </summary>
 		public snStoreInf(string tel, string hp, string addr, string home) : base() {
-			this.dataType = srvType.STOREINF;
+			this.dataType = snType.STOREINF;
 			this.mTel = tel;
 			this.mHp = hp;
 			this.mAddr = addr;
@@ -33,7 +33,7 @@ namespace sn.srv {
 		/// Needed by the XML serializer; only the type code is set.
 		/// </summary>
 		public snStoreInf() : base() {
-			this.dataType = srvType.STOREINF;
+			this.dataType = snType.STOREINF;
 		}
 
 	}

@@ -73,34 +73,6 @@ namespace sn.srv
         public const int USAGEAGREE = 44;
 
         public const int MHMSG = 1000;
-
-        // Other names the message classes use for the codes above.
-        public const int ESTM_ORD = ESTMORD;
-        public const int ESTM_PAY = ESTMPAY;
-        public const int RCV_IE = IEREG;
-        public const int EDIT_ORD = EDITREQ;
-        public const int STORE_INFO = STOREINF;
-        public const int CR_MSG = CRMSG;
-        public const int USAGE_AGREE = USAGEAGREE;
-        public const int OFC_STATE = STATEINFO;
-        public const int MSG_PW = PW;
-        public const int PPAY_REQ = PPAYREQ;
-        public const int SND_OLIST = ORDLIST;
-    }
-
-    /// <summary>
-    /// Server-side names for the same codes as snType.
-    /// </summary>
-    public class srvType
-    {
-        public const int CASHPROC = snType.CASHPROC;
-        public const int CRMSG = snType.CRMSG;
-        public const int BENEFIT = snType.ESTMBENEFIT;
-        public const int NDDRLOOK = snType.NEWADDRLOOK;
-        public const int ORDSTATE = snType.ORDSTATE;
-        public const int STOREINF = snType.STOREINF;
-        public const int USEAGREE = snType.USAGEAGREE;
-        public const int SELADDR = snType.SELADDR;
     }
 
     /// <summary>

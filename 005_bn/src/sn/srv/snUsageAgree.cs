@@ -24,14 +24,14 @@ namespace sn.srv {
 		public string mAgree;
 
 		public snUsageAgree() : base() {
-			this.dataType = srvType.USEAGREE;
+			this.dataType = snType.USAGEAGREE;
 		}
 		/// <summary>
 		/// The arguments come in the order number, name, CEO, but the name and CEO are stored in
 		/// different field orders, so callers must match the parameter names.
 		/// </summary>
 		public snUsageAgree(string bizNo, string bizName, string bizCeo, string agree) : base() {
-			this.dataType = srvType.USEAGREE;
+			this.dataType = snType.USAGEAGREE;
 			this.mBizNo = bizNo;
 			this.mBizCeo = bizCeo;
 			this.mBizName = bizName;

@@ -11,10 +11,10 @@ namespace sn.srv
 		public crMsg						mMsg;
 
 		public srCrMsg() {
-			dataType = snType.CR_MSG;
+			dataType = snType.CRMSG;
 		}
 		public srCrMsg(int order, crMsg msg) {
-			dataType = snType.CR_MSG;
+			dataType = snType.CRMSG;
 			mOrder = order;
 			mMsg = msg;
 		}

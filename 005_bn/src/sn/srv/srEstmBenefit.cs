@@ -18,7 +18,7 @@ namespace sn.srv {
 		/// apart by their base class.
 		/// </summary>
 		public srEstmBenefit() : base() {
-			this.dataType = srvType.BENEFIT;
+			this.dataType = snType.ESTMBENEFIT;
 		}
 	}
 }

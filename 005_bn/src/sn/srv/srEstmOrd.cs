@@ -18,7 +18,7 @@ namespace sn.srv
 		public List<ordInf>					mItem = new List<ordInf>();
 
 		public srEstmOrd() {
-			dataType = snType.ESTM_ORD;
+			dataType = snType.ESTMORD;
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace sn.srv {
 		 
 
 		public srNddrLook() : base() {
-			this.dataType = srvType.NDDRLOOK;
+			this.dataType = snType.NEWADDRLOOK;
 		}
 	}
 //#endregion

@@ -23,7 +23,7 @@ namespace sn.srv {
 		/// mTime is carried as text, so the sender's format reaches the receiver unchanged.
 		/// </summary>
 		public srOrdState(int order, changeState state, bool onoff, string time) : base() {
-			this.dataType = srvType.ORDSTATE;
+			this.dataType = snType.ORDSTATE;
 			this.mOrder = order;
 			this.mState = state;
 			this.mOnOff = onoff;
@@ -33,7 +33,7 @@ namespace sn.srv {
 		/// Kept for deserialization; the type code is set even when no fields are filled.
 		/// </summary>
 		public srOrdState() : base() {
-			this.dataType = srvType.ORDSTATE;
+			this.dataType = snType.ORDSTATE;
 		}
 	}
 	//#endregion

@@ -8,10 +8,10 @@ namespace sn.srv
 		public bool							Suc;
 		public string						Msg;
 
-		public srPw() { dataType = snType.MSG_PW; }
+		public srPw() { dataType = snType.PW; }
 
 		public srPw(bool suc, string msg) {
-			dataType = snType.MSG_PW;
+			dataType = snType.PW;
 			Suc = suc;
 			Msg = msg;
 		}

@@ -15,7 +15,7 @@ namespace sn.srv
 
 		public srStateInfo()
 		{
-			dataType = snType.OFC_STATE;
+			dataType = snType.STATEINFO;
 		}
 	}
 }

@@ -13,10 +13,10 @@ namespace sn.srv
 		public string						mAddr;
 		public string						mHome;
 
-		public srStoreInf() { dataType = snType.STORE_INFO; }
+		public srStoreInf() { dataType = snType.STOREINF; }
 
 		public srStoreInf(string tel, string hp, string addr, string home) {
-			dataType = snType.STORE_INFO;
+			dataType = snType.STOREINF;
 			mTel = tel;
 			mHp = hp;
 			mAddr = addr;

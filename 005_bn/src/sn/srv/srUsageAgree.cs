@@ -7,7 +7,7 @@ namespace sn.srv
 	{
 		public bool mIsAgree;
 
-		public srUsageAgree() { dataType = snType.USAGE_AGREE; }
-		public srUsageAgree(bool isAgree) { dataType = snType.USAGE_AGREE; mIsAgree = isAgree; }
+		public srUsageAgree() { dataType = snType.USAGEAGREE; }
+		public srUsageAgree(bool isAgree) { dataType = snType.USAGEAGREE; mIsAgree = isAgree; }
 	}
 }
